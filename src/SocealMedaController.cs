@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class SocealMedaController : MonoBehaviour
+{
+	//Vars
+	public GameObject[] SocalIcons;
+	public bool DisplayIcons = true;
+
+	// Use this for initialization
+	void Start () {
+		if (DisplayIcons == false){
+			disableIcons();
+		}
+	}
+
+	/// <summary>
+	/// Runs once from Start. Every entry in SocalIcons must be non-null.
+	/// </summary>
+	void disableIcons(){
+		foreach (GameObject socalIco in SocalIcons){
+			socalIco.SetActive(false);	
+		}
+	}
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// This component has no members, so attaching it adds no behaviour.
+/// </summary>
+public class SonyPS4SavedGames: MonoBehaviour {
+
+}

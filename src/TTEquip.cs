@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Hides the equipment tooltip whenever the inventory closes, subscribing only while this object is
+/// active.
+/// </summary>
+public class TTEquip : MonoBehaviour {
+	public GameObject tt;
+	void OnEnable () {
+		EventManager.InvClosed += disable;
+	}
+	void OnDisable () {
+		EventManager.InvClosed -= disable;
+	}
+	
+	private void disable()
+	{
+		tt.SetActive(false);
+	}
+}
