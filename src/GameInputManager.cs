@@ -48,7 +48,13 @@ public class GameInputManager : MonoBehaviour {
 		InputKeyboardMouse,
 		InputKeyboardNoMouse,
 		InputController,
-		InputSwitchNative
+		InputSwitchNative,
+		inputGaze,
+		KeyboardAndMouse,
+		KeyboardOnly,
+		MouseOnly,
+		HTC_Vive,
+		OpenVR
 	};
 	// get the associated Controller in case we need to chnage to DS4
 	public static TargetControlInput targetInput = TargetControlInput.InputKeyboardMouse;

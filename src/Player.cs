@@ -62,6 +62,7 @@ public class Player : MonoBehaviour
 
     private Canvas playerCanvas;
 
+    public enum Facing { left, right }
     public int facing = 1;
     public Vector3 playerPosition;
     public Vector3 playerHiddenPosition;
@@ -237,7 +238,7 @@ public class Player : MonoBehaviour
         }
     }
 
-    public void incSouls(int s,bool ignoreSoulsRate, bool ignoreSoulLimitCanvas)
+    public void incSouls(int s,bool ignoreSoulsRate = false, bool ignoreSoulLimitCanvas = false)
     {
         float extraSouls = 0;
 

@@ -346,7 +346,7 @@ public class ResourceCanvas : MonoBehaviour
     /// Resources scene, where opening also reloads the equipped items. Every open resets the slot
     /// purchase state.
     /// </summary>
-    public void toggleInventoryMenu(bool save)
+    public void toggleInventoryMenu(bool save = true)
     {
         if (inventoryMenu.activeSelf)
         {

@@ -3,6 +3,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
+using Ralleno.Build;
 
 
 public partial class WaveManager : MonoBehaviour 

@@ -1,0 +1,83 @@
+// Stand-in for the Unity engine's UI (UnityEngine.UI): plain data components that keep what the
+// game sets; nothing is drawn.
+using UnityEngine.Events;
+
+namespace UnityEngine.UI
+{
+	public class Graphic : Behaviour
+	{
+		public Color color = Color.white;
+		public Material material;
+		public bool raycastTarget = true;
+	}
+
+	public class Text : Graphic
+	{
+		public string text = "";
+		public Font font;
+		public int fontSize = 14;
+	}
+
+	public class Image : Graphic
+	{
+		public Sprite sprite;
+		public float fillAmount = 1f;
+	}
+
+	public class Selectable : Behaviour
+	{
+		public bool interactable = true;
+	}
+
+	public class Button : Selectable
+	{
+		public class ButtonClickedEvent : UnityEvent { }
+		public ButtonClickedEvent onClick = new ButtonClickedEvent();
+	}
+
+	public class Slider : Selectable
+	{
+		public float value;
+		public float minValue, maxValue = 1f;
+	}
+
+	public class Scrollbar : Selectable
+	{
+		public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
+		public float value;
+		public float size;
+		public int numberOfSteps;
+		public Direction direction;
+	}
+
+	public class ScrollRect : Behaviour
+	{
+		public float verticalNormalizedPosition, horizontalNormalizedPosition;
+		public RectTransform content;
+	}
+
+	public class Toggle : Selectable
+	{
+		public bool isOn;
+	}
+
+	public class InputField : Selectable
+	{
+		public string text = "";
+	}
+}
+
+namespace UnityEngine
+{
+	public class Canvas : Behaviour
+	{
+		public int sortingOrder;
+	}
+
+	public class CanvasGroup : Behaviour
+	{
+		public float alpha = 1f;
+		public bool interactable = true;
+		public bool blocksRaycasts = true;
+	}
+}
