@@ -1,0 +1,110 @@
+// The host's first scene: the persistent managers (made once; a later main menu finds them
+// kept) and the main menu with its splash, "press any key" loader and language buttons.
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class GameHost
+{
+	static void RegisterScenes()
+	{
+		Engine.RegisterScene("MainMenu", MainMenu);
+		Engine.RegisterScene("MainMenuNewGame", MainMenuNewGame);
+		Engine.RegisterScene("Resources", Resources);
+		Engine.RegisterScene("Battle", Battle);
+		Engine.RegisterScene("Reward", Reward);
+		Engine.RegisterScene("MissionSelection", MissionSelection);
+		Engine.RegisterScene("MissionComics", MissionComics);
+		Engine.RegisterScene("Upgrades", Upgrades);
+		Engine.RegisterScene("RoosterTales", RoosterTales);
+		Engine.RegisterScene("Wardrobe", Wardrobe);
+		Engine.RegisterScene("BlackMarket", BlackMarket);
+		Engine.RegisterScene("BossRaids", BossRaids);
+	}
+
+	static void RegisterPrefabs()
+	{
+		ResourcesPrefabs();
+		BattlePrefabs();
+		Engine.Prefab("BackgroundAudio", () =>
+		{
+			GameObject go = Obj("BackgroundAudio");
+			for (int i = 0; i < 21; i++) go.AddComponent<AudioSource>();
+			BackgroundAudio ba = Add<BackgroundAudio>(go);
+			ba.audioSrc = go.GetComponents<AudioSource>();
+			return go;
+		});
+	}
+
+	static void Managers()
+	{
+		if (GameObject.Find("GameManager")) return;
+		// Start runs in the order the objects are made: the wardrobe catalogue before the player
+		// (Player.Start wears the outfit), the player before GameManager.Start, which uses it.
+		Persistent<WardrobeManager>("WardrobeManager");
+		GameObject player = Obj("Player", "Player");
+		Obj("PlayerCanvas", "PlayerCanvas", player).AddComponent<Canvas>().gameObject.AddComponent<CanvasGroup>();
+		Obj("PlayerHP", "PlayerHP", player);
+		Obj("PlayerBase", "PlayerBase", player).AddComponent<SpriteAttacher>();
+		Add<Player>(player);
+		PlayerAnimationController pac = Add<PlayerAnimationController>(player);
+		Add<ChickenReflection>(pac.reflection);
+
+		GameObject gm = Obj("GameManager", "GameManager");
+		Add<GameManager>(gm);
+		Add<_GameSaveLoad>(gm);
+		Add<EventManager>(gm);
+		Add<SceneLoader>(gm);
+		Obj("WavesRemainText", "WavesRemainText", gm).AddComponent<Text>();
+
+		GameObject audio = Obj("AudioManager", "AudioManager");
+		for (int i = 0; i < 26; i++) audio.AddComponent<AudioSource>();
+		Add<AudioManager>(audio);
+
+		Add<ItemDatabase>(Obj("Item Database", "Item Database"));
+		Add<Inventory>(Obj("Inventory", "Inventory"));
+		Add<UpgradeDatabase>(Obj("UpgradeDatabase", "UpgradeDatabase"));
+		Add<AchievementsDatabase>(Obj("AchievementsDatabase"));
+		Persistent<ChestItems>("ChestItems", "ChestItems");
+		Persistent<BlackMarketManager>("BlackMarketManager");
+		Persistent<BossRaidManager>("BossRaidManager");
+		Persistent<GameInputManager>("GameInputManager");
+		LocalizationManager lm = Persistent<LocalizationManager>("LocalizationManager");
+		lm.textSourceFile = new TextAsset(ReadData("Translations.json"));
+	}
+
+	static T Persistent<T>(string name, string tag = null) where T : Component
+	{
+		GameObject go = Obj(name, tag);
+		go.AddComponent<scenePersist>();
+		return Add<T>(go);
+	}
+
+	static GameObject MenuObjects(bool splash)
+	{
+		GameObject menu = Obj("MainMenu", null, null, !splash);
+		SceneLoader loader = Add<SceneLoader>(menu);
+		loader.isPressAnyKey = true;
+		loader.anyKeyScene = "Resources";
+		Add<languageSelector>(Obj("LanguageSelector", null, menu));
+		return menu;
+	}
+
+	static void MainMenu()
+	{
+		Managers();
+		GameObject menu = MenuObjects(true);
+		GameObject startup = Obj("StartUp");
+		ClickManager_StartUp splash = startup.AddComponent<ClickManager_StartUp>();
+		splash.delay = 2f;
+		splash.waitForPlatformInit = true;
+		splash.mainMenu = menu;
+		splash.startupCamera = Obj("StartupCamera");
+		splash.startupCamera.AddComponent<Camera>();
+	}
+
+	static void MainMenuNewGame()
+	{
+		Managers();
+		MenuObjects(false);
+	}
+}
