@@ -37,8 +37,11 @@ public class WardrobeTests : GameTest
 		Restart();
 		EnterResources();
 		Assert.Equal(39, Gm.wardrobeBody);
-		Assert.Equal("Striped Sweater", P.GetComponent<PlayerAnimationController>().skeletonAnimation.skeleton.skinName);
+		PlayerAnimationController pac = P.GetComponent<PlayerAnimationController>();
+		Assert.Equal("Striped Sweater", pac.skeletonAnimation.skeleton.skinName);
 		Assert.Equal("104/104", Find<Text>("HPText").text);
+		pac.setReflection(true);
+		Assert.Equal("Striped Sweater", pac.reflection.GetComponent<ChickenReflection>().sa.skeleton.skinName);
 		NoExceptions();
 	}
 
