@@ -136,6 +136,7 @@ public static partial class GameHost
 			case "press": Input.PressMouse(0); Engine.Frame(); break;
 			case "key": Input.PressKey(Input.ParseKey(a[1])); Engine.Frame(); break;
 			case "click": Click(a[1], a[2], a.Length > 3 ? string.Join(" ", a.Skip(3)) : null); break;
+			case "type": TypeText(a[1], string.Join(" ", a.Skip(2))); break;
 			case "screen": Console.Write(Screen()); break;
 			case "quit": Application.Quit(); return false;
 			default: Console.WriteLine("unknown command: " + a[0]); break;
@@ -147,6 +148,8 @@ public static partial class GameHost
 	public static object Click(string name, string method, string arg = null)
 	{
 		GameObject go = GameObject.Find(name) ?? GameObject.FindGameObjectWithTag(name);
+		// NAME#N: the N-th (from 0) of several active objects of the same name, e.g. rows made from one prefab.
+		if (!go && name.Contains('#')) go = Engine.Live().Where(g => g.activeInHierarchy && g.name == name.Remove(name.LastIndexOf('#'))).ElementAtOrDefault(int.Parse(name.Substring(name.LastIndexOf('#') + 1)));
 		if (!go) { Console.WriteLine("no active object " + name); return null; }
 		foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
 		{
@@ -164,6 +167,13 @@ public static partial class GameHost
 		}
 		Console.WriteLine("no method " + method + " on " + name);
 		return null;
+	}
+
+	/// <summary>Typing into a text field: the active object named name shows the typed text.</summary>
+	public static void TypeText(string name, string text)
+	{
+		Text t = Find<Text>(name);
+		if (t) t.text = text; else Console.WriteLine("no active text " + name);
 	}
 
 	/// <summary>The active scene and the text of every active Text.</summary>

@@ -1630,6 +1630,9 @@ public class GameManager : MonoBehaviour {
     }
 
     public void playPetDroneEvent() {
+        isInputLocked = true;
+        isolatePetDroneCanvas();
+        setCameraBlur();
 
         switch (GameInputManager.targetInput) {
             case GameInputManager.TargetControlInput.KeyboardAndMouse:

@@ -230,9 +230,8 @@ public class Player : MonoBehaviour
     {
         soulsContainer += s;
 
-        // Exact equality means the achievement fires only when the counter lands on exactly 10.
-        // Steps that jump past 10 never trigger it.
-        if (soulsContainer == 10)
+        // Processed once 10 or more have gathered, so a gain that jumps past 10 counts too.
+        if (soulsContainer >= 10)
         {
             AchievementsDatabase.Instance.processSoul();
         }

@@ -25,6 +25,7 @@ public static partial class GameHost
 	{
 		ResourcesPrefabs();
 		BattlePrefabs();
+		UpgradesPrefabs();
 		Engine.Prefab("BackgroundAudio", () =>
 		{
 			GameObject go = Obj("BackgroundAudio");

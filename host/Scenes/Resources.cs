@@ -76,6 +76,7 @@ public static partial class GameHost
 		ThreeMonkeys monkeys = Add<ThreeMonkeys>(Obj("ThreeMonkeys"));
 		monkeys.monkeys = Add<ThreeMonkeysAnimationController>(Obj("Monkeys", null, monkeys.gameObject));
 		Add<SoulFighters>(Tagged("SoulFighters"));
+		UpgradesResources(canvas);
 	}
 
 	static void ResourcesPrefabs()
