@@ -75,7 +75,8 @@ namespace AssetBundles
 		readonly string level;
 		bool done;
 		internal AssetBundleLoadLevelOperation(string level) { this.level = level; }
-		protected override void Progress(int frame) { Engine.LoadScene(level); done = true; }
+		// The level loads when the frame's scene load runs, as Unity activates it later, not inside the caller.
+		protected override void Progress(int frame) { Engine.RequestScene(level); done = true; }
 		public override bool IsDone() { return done; }
 	}
 
