@@ -60,10 +60,10 @@ public class AchievementButton : MonoBehaviour {
 			.FirstOrDefault();
 		if (currentAchievement == null)
 		{
-			// Adds the database entry itself, not a copy, so progress written later lands on the
-			// database object too.
-			gm.achievements.Add(AchievementsDatabase.Instance.achievements[this.achievementID]);
-			currentAchievement = AchievementsDatabase.Instance.achievements
+			// Adds a copy of the database entry, so progress written later stays off the database
+			// object.
+			gm.achievements.Add(JsonUtility.FromJson<Achievements>(JsonUtility.ToJson(AchievementsDatabase.Instance.achievements[this.achievementID])));
+			currentAchievement = gm.achievements
 				.Where(t => t.achievementID == this.achievementID)
 				.FirstOrDefault();
 		}

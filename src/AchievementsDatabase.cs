@@ -141,9 +141,9 @@ public class AchievementsDatabase : MonoBehaviour {
         if (achievement == null)
         {
             // Indexes the database list by ID, so this relies on each achievement sitting at the
-            // list index equal to its ID.
-            gm.achievements.Add(Instance.achievements[_id]);
-            achievement = Instance.achievements
+            // list index equal to its ID. A copy is added, so progress stays off the database.
+            gm.achievements.Add(JsonUtility.FromJson<Achievements>(JsonUtility.ToJson(Instance.achievements[_id])));
+            achievement = gm.achievements
                 .Where(t => t.achievementID == _id)
                 .FirstOrDefault();
         }
@@ -169,8 +169,8 @@ public class AchievementsDatabase : MonoBehaviour {
             .FirstOrDefault();
         if (achievement == null)
         {
-            gm.achievements.Add(Instance.achievements[_id]);
-            achievement = Instance.achievements
+            gm.achievements.Add(JsonUtility.FromJson<Achievements>(JsonUtility.ToJson(Instance.achievements[_id])));
+            achievement = gm.achievements
                 .Where(t => t.achievementID == _id)
                 .FirstOrDefault();
         }
