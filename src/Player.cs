@@ -230,7 +230,8 @@ public class Player : MonoBehaviour
     {
         soulsContainer += s;
 
-        // Processed once 10 or more have gathered, so a gain that jumps past 10 counts too.
+        // Processed once 10 or more have gathered, so a gain that jumps past 10 (a social
+        // button's 50, a sale, a souls rate above 1) counts too.
         if (soulsContainer >= 10)
         {
             AchievementsDatabase.Instance.processSoul();
