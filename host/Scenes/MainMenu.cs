@@ -26,6 +26,7 @@ public static partial class GameHost
 		ResourcesPrefabs();
 		BattlePrefabs();
 		TutorialPrefabs();
+		UpgradesPrefabs();
 		Engine.Prefab("BackgroundAudio", () =>
 		{
 			GameObject go = Obj("BackgroundAudio");

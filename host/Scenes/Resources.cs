@@ -77,6 +77,7 @@ public static partial class GameHost
 		monkeys.monkeys = Add<ThreeMonkeysAnimationController>(Obj("Monkeys", null, monkeys.gameObject));
 		Add<SoulFighters>(Tagged("SoulFighters"));
 		WardrobeHubButton(canvas);
+		UpgradesResources(canvas);
 	}
 
 	static void ResourcesPrefabs()
