@@ -405,7 +405,7 @@ public class ClickManager_Resources : MonoBehaviour {
 	private void takeItem(GameObject item) {
 		// Quick fix for database being null
 		if (!database) {
-			database = GameObject.FindGameObjectWithTag("Database").GetComponent<ItemDatabase>();
+			database = GameObject.FindGameObjectWithTag("Item Database").GetComponent<ItemDatabase>();
 		}
 
 		ItemDrop itemDrop = item.GetComponent<ItemDrop>();

@@ -136,8 +136,9 @@ public class EquipmentIconButton : MonoBehaviour {
 			break;
 		}
 
-		// Only positive IDs notify the resource canvas; -1 means nothing is equipped here.
-		if (ID > 0) {
+		// Only IDs of equipped items (0 and up) notify the resource canvas; -1 means nothing is
+		// equipped here.
+		if (ID >= 0) {
 			rc.EqupItemHover (this);
 		}
 	}

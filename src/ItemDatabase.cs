@@ -21,6 +21,12 @@ public class ItemDatabase : MonoBehaviour
     public List<Item> items = new List<Item>();
     private List<Item> sorted = new List<Item>();
 
+    // Fills the catalogue before any Start or save load reads it.
+    private void Awake()
+    {
+        loadAllItems();
+    }
+
     /// <summary>
     /// Runs once, when the component first becomes enabled. Both steps here depend on that single
     /// call.
@@ -49,8 +55,8 @@ public class ItemDatabase : MonoBehaviour
     {
         Debug.Log("Validating ItemDatabase item strings...");
 
-        // The reported number is the list position, not the item ID. After the 18th entry these
-        // differ, so after sorting the same item reports a different number.
+        // The reported number is the list position, which is the item ID until the list is sorted
+        // by type, so after sorting the same item reports a different number.
         for (int i = 0; i < items.Count; i++)
         {
             Item item = items[i];
@@ -94,8 +100,8 @@ public class ItemDatabase : MonoBehaviour
 
     /// <summary>
     /// Appends the built-in catalogue in a fixed order: weapons, necklaces, armour, potions, then
-    /// junk. Calling it again adds a second copy of every entry, because nothing clears the list
-    /// first.
+    /// junk, and then orders it by ID, so items[ID] is the item with that ID. Calling it again adds
+    /// a second copy of every entry, because nothing clears the list first.
     /// </summary>
     void loadAllItems()
     {
@@ -448,8 +454,8 @@ public class ItemDatabase : MonoBehaviour
             requiredLevel = 30,
             itemGrade = "Very Rare"
         });
-        // These two weapons carry IDs 77 and 78 but sit in the list before ID 18. So list position
-        // and ID diverge here: the entry at index 18 has ID 77, and ID 18 sits at index 20.
+        // These two weapons carry IDs 77 and 78 but are added before ID 18; the sort at the end
+        // puts them at indexes 77 and 78.
         items.Add(new Item
         {
             ID = 77,
@@ -1623,5 +1629,6 @@ public class ItemDatabase : MonoBehaviour
             requiredLevel = 0,
             itemGrade = "Very Rare"
         });
+        items.Sort((a, b) => a.ID.CompareTo(b.ID));
     }
 }

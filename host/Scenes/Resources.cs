@@ -35,16 +35,28 @@ public static partial class GameHost
 	static void Resources()
 	{
 		Cameras();
+		// The reticle follows the mouse (ClickManager_Resources and SoulDrop read its position);
+		// made early so it moves before they read it in a frame.
+		Add<ReticleManager>(Obj("Reticle"));
 		// The ground the souls and item drops land on (its own layer: the drops ignore layer 0).
 		Box("Ground", null, new Vector3(600, 100, 0), new Vector3(2000, 100, 2000), 8);
 
+		// The inventory is made first so that its menu rebuilds the items (Start) before the
+		// canvas's Start closes it.
+		GameObject inventoryMenu = Obj("InventoryMenu");
+		GameObject body = Tagged("InventoryBody", inventoryMenu);
+		Add<InventoryMenu>(body);
 		GameObject canvas = Obj("Canvas", "ResourceCanvas");
 		canvas.AddComponent<CanvasGroup>();
-		GameObject inventoryMenu = Obj("InventoryMenu", null, canvas);
-		GameObject body = Tagged("InventoryBody", inventoryMenu);
+		inventoryMenu.transform.SetParent(canvas.transform, false);
+		InventoryObjects(inventoryMenu);
 		GameObject equipmentMenu = Obj("EquipmentMenu", null, canvas);
 		foreach (string icon in new[] { "WeaponIcon", "ArmorIcon", "NecklaceIcon", "PotionIcon" })
-			Tagged(icon, equipmentMenu).AddComponent<Image>();
+		{
+			GameObject go = Tagged(icon, equipmentMenu);
+			go.AddComponent<Image>();
+			go.AddComponent<EquipmentIconButton>().et = System.Enum.Parse<EquipmentIconButton.equipmentType>(icon.Replace("Icon", "").ToLower());
+		}
 		foreach (string text in new[] { "AttackText", "DefenseText", "CriticalText", "HPText" })
 			TaggedText(text, equipmentMenu);
 		TaggedText("SoulsTextResources", canvas);
@@ -56,7 +68,6 @@ public static partial class GameHost
 		ClickManager_Resources cmr = canvas.AddComponent<ClickManager_Resources>();
 		cmr.inventoryMenu = inventoryMenu;
 		cmr.equipmentMenu = equipmentMenu;
-		Add<InventoryMenu>(body);
 
 		GameObject pot = Box("Pot", "Pot", PotPosition, new Vector3(150, 150, 10));
 		Add<PotAnimationController>(pot);
@@ -69,16 +80,77 @@ public static partial class GameHost
 		ToolTip_Canvas tips = Add<ToolTip_Canvas>(Tagged("ToolTipCanvas", canvas));
 		Add<UI_FollowMouse>(tips.toolTipJunk);
 		Add<UI_FollowMouse>(tips.toolTipEquip);
+		tips.toolTipJunk.AddComponent<TTJunk>().tt = tips.toolTipJunk;
+		tips.toolTipEquip.AddComponent<TTEquip>().tt = tips.toolTipEquip;
 
 		Add<AdminCanvas>(Obj("AdminCanvas"));
 		Tagged("BoomBox");
-		Add<SoulCrusher>(Obj("SoulCrusher"));
+		Add<SoulCrusher>(Obj("SoulCrusher")).cmr = cmr;
 		ThreeMonkeys monkeys = Add<ThreeMonkeys>(Obj("ThreeMonkeys"));
 		monkeys.monkeys = Add<ThreeMonkeysAnimationController>(Obj("Monkeys", null, monkeys.gameObject));
-		Add<SoulFighters>(Tagged("SoulFighters"));
+		monkeys.monkeys.cmr = cmr;
+		SoulFighters fighters = Add<SoulFighters>(Tagged("SoulFighters"));
+		for (int i = 1; i <= 8; i++)
+		{
+			SoulFightersAnimationController f = Add<SoulFightersAnimationController>(Obj("Fighter" + i, null, fighters.gameObject));
+			f.cmr = cmr;
+			typeof(SoulFighters).GetField("fighter" + i).SetValue(fighters, f);
+		}
+	}
+
+	/// <summary>The slot grid (24 slots: the last slot upgrade is number 24) and the "full" marker.</summary>
+	static void InventoryObjects(GameObject inventoryMenu)
+	{
+		for (int i = 0; i < 24; i++)
+		{
+			GameObject slot = Obj("ItemSlot (" + i + ")", "Slot", inventoryMenu);
+			slot.AddComponent<Image>();
+			Add<ItemSlot>(slot).slotNumber = i;
+		}
+		Add<InvFullButton>(Obj("InvFullButton", null, inventoryMenu));
+	}
+
+	/// <summary>Where a soul leaves the pot and an item drop the chest (they fall to the ground).</summary>
+	public static readonly Vector3 SoulStart = new Vector3(400, 200, 0), ItemDropStart = new Vector3(800, 200, 0);
+
+	static GameObject Drop(string name, Vector3 position, Vector3 size)
+	{
+		GameObject go = Box(name, name, position, size);
+		go.AddComponent<Rigidbody>();
+		return go;
 	}
 
 	static void ResourcesPrefabs()
 	{
+		Engine.Prefab("Prefabs/Inventory/SoulDrop", () =>
+		{
+			GameObject go = Drop("SoulDrop", SoulStart, new Vector3(20, 20, 10));
+			Add<SoulDrop>(go);
+			return go;
+		});
+		Engine.Prefab("Prefabs/Inventory/ItemDrop", () =>
+		{
+			GameObject go = Drop("ItemDrop", ItemDropStart, new Vector3(60, 40, 10));
+			Add<ItemDrop>(go);
+			return go;
+		});
+		Engine.Prefab("Prefabs/Inventory/Item", () =>
+		{
+			GameObject go = Obj("Item", "ItemButton");
+			Add<ItemButton>(go);
+			return go;
+		});
+		Engine.Prefab("Prefabs/Inventory/SlotPurchaseButton", () =>
+		{
+			GameObject go = Obj("SlotPurchaseButton", "SlotPurchaseButton");
+			Add<SlotPurchaseButton>(go);
+			return go;
+		});
+		Engine.Prefab("Prefabs/UnclaimedItemsCanvas", () =>
+		{
+			GameObject go = Obj("UnclaimedItemsCanvas", "UnclaimedItems");
+			Add<UnclaimedItems>(go);
+			return go;
+		});
 	}
 }
