@@ -78,6 +78,10 @@ public static partial class GameHost
 		Wire(cmr);
 		Add<Chest>(Tagged("ChestCanvas", canvas));
 		ToolTip_Canvas tips = Add<ToolTip_Canvas>(Tagged("ToolTipCanvas", canvas));
+		// Each panel's texts and images sit on it, so a hidden panel hides them.
+		foreach (System.Reflection.FieldInfo f in typeof(ToolTip_Canvas).GetFields())
+			if (f.GetValue(tips) is Component c && (f.Name.StartsWith("junk") || f.Name.StartsWith("equip")))
+				c.transform.SetParent((f.Name.StartsWith("junk") ? tips.toolTipJunk : tips.toolTipEquip).transform, false);
 		Add<UI_FollowMouse>(tips.toolTipJunk);
 		Add<UI_FollowMouse>(tips.toolTipEquip);
 		tips.toolTipJunk.AddComponent<TTJunk>().tt = tips.toolTipJunk;
