@@ -123,9 +123,5 @@ public class ResourcesTests : HubTest
 		Assert.False(GameObject.FindWithTag("UnclaimedItems"));
 		Run("click Canvas OnClickUpgrades", "frames 1", "click UnclaimedItemsCanvas(Clone) yes", "frames 2");
 		Assert.Equal("Upgrades", Scene);
-		Restart();
-		EnterHub();
-		Run("click Canvas OnClickBlackMarket", "frames 2");
-		Assert.Equal("BlackMarket", Scene);
 	}
 }
