@@ -162,6 +162,9 @@ public static partial class GameHost
 			try { return m.Invoke(mb, args); }
 			catch (TargetInvocationException e) { Engine.Exceptions.Add(e.InnerException); Debug.LogException(e.InnerException); return null; }
 		}
+		// A slider dragged: "click SLIDER value V" sets its value (its wired listener is clicked next).
+		Slider slider = go.GetComponent<Slider>();
+		if (slider && method == "value" && arg != null) { slider.value = Number(arg); return slider.value; }
 		Console.WriteLine("no method " + method + " on " + name);
 		return null;
 	}
@@ -175,6 +178,9 @@ public static partial class GameHost
 			if (go.activeInHierarchy)
 				foreach (Text t in go.GetComponents<Text>())
 					if (t.enabled && !string.IsNullOrEmpty(t.text)) sb.AppendLine("  " + go.name + ": " + t.text.Replace("\n", " | "));
+		foreach (GameObject go in Engine.Live())
+			foreach (AudioSource a in go.GetComponents<AudioSource>())
+				if (a.isPlaying && a.clip != null && a.clip.name != "") sb.AppendLine("  playing: " + a.clip.name + " (" + go.name + ", volume " + a.volume.ToString(CultureInfo.InvariantCulture) + ")");
 		return sb.ToString();
 	}
 }

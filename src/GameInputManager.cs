@@ -486,9 +486,9 @@ public class GameInputManager : MonoBehaviour {
 	private static bool GetHotKeyDown(string keyId, string buttonId = "")
 	{
 		
-		bool isHotKey = false;
+		bool isHotKey = Input.GetKeyDown(keyId);
 		
-		// The default empty buttonId returns false without querying any input.
+		// The default empty buttonId reads only the key.
 		if (!string.IsNullOrEmpty(buttonId))
 		{
 			isHotKey = isHotKey || GetButtonDown(buttonId);
@@ -498,7 +498,7 @@ public class GameInputManager : MonoBehaviour {
 	
 	private static bool GetHotKeyDown(KeyCode keyId, string buttonId = "")
 	{
-		bool isHotKey = false;
+		bool isHotKey = Input.GetKeyDown(keyId);
 		
 		if (!string.IsNullOrEmpty(buttonId))
 		{

@@ -68,8 +68,8 @@ public class LocalizationManager: MonoBehaviour
 		yield return 0;
 		yield return 0;
 
-		// local language can pre-set the language directly in the inspector.
-		switch (LocalLanguage)
+		// local language can pre-set the language directly in the inspector, else the one chosen on the main menu.
+		switch (LocalLanguage != string.Empty ? LocalLanguage : PlayerPrefs.GetString("Language"))
 		{
 			default:
 				// do nothing and allow it to continue on to figure out default language.

@@ -48,7 +48,6 @@ public class SettingsSocialMediaButtons : MonoBehaviour
 				// review button and its flame at once.
 				gm.messageSeen.Add ("LeaveReview");
 				SteamManager.Instance.achievementUnlocked ("ach_MissionReport");
-				gm.youtubeViewed = true;
 				reviewButton.GetComponent<Image> ().enabled = false;
 				particles ();
 				loadWebsite ("http://store.steampowered.com/app/489610/");

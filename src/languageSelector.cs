@@ -26,12 +26,11 @@ public class languageSelector : MonoBehaviour {
 	public void LanguageClicked(string lang) {
 		Debug.Log ("LanguageClicked");
 		PlayerPrefs.SetString ("Language", lang);
+		LocalizationManager.Instance.StartCoroutine ("Initialize");
 		SetHighlighted();
 	}
 
 	void Awake() {
-		// This overwrites any saved Language with Russian every time this object wakes.
-		PlayerPrefs.SetString ("Language", "Russian");
         SetHighlighted();
 	}
 

@@ -37,7 +37,7 @@ public class settingsCanvas : MonoBehaviour
         sensitivitySlider.value = gsl.sensitivity;
         rc = GameObject.FindGameObjectWithTag("ResourceCanvas").GetComponent<ResourceCanvas>();
         // Flags the resource canvas while this panel is open; close() clears it again.
-        rc.isSettings = true;
+        rc.SettingsOpen = true;
         numClicksText.text = p.totalClicksContainer.ToString();
     }
 	
@@ -108,7 +108,7 @@ public class settingsCanvas : MonoBehaviour
     {
         am.playSound("Click");
 
-        rc.isSettings = false;
+        rc.SettingsOpen = false;
 
         gsl.save();
 

@@ -25,10 +25,12 @@ public static partial class GameHost
 	{
 		ResourcesPrefabs();
 		BattlePrefabs();
+		AudioPrefabs();
 		Engine.Prefab("BackgroundAudio", () =>
 		{
 			GameObject go = Obj("BackgroundAudio");
 			for (int i = 0; i < 21; i++) go.AddComponent<AudioSource>();
+			MusicClips(go);
 			BackgroundAudio ba = Add<BackgroundAudio>(go);
 			ba.audioSrc = go.GetComponents<AudioSource>();
 			return go;
@@ -70,6 +72,7 @@ public static partial class GameHost
 		Persistent<GameInputManager>("GameInputManager");
 		LocalizationManager lm = Persistent<LocalizationManager>("LocalizationManager");
 		lm.textSourceFile = new TextAsset(ReadData("Translations.json"));
+		Fonts(lm);
 	}
 
 	static T Persistent<T>(string name, string tag = null) where T : Component

@@ -52,6 +52,7 @@ public static partial class GameHost
 		ResourceCanvas rc = canvas.AddComponent<ResourceCanvas>();
 		rc.inventoryMenu = inventoryMenu;
 		rc.equipmentMenu = equipmentMenu;
+		SettingsObjects(rc, canvas);
 		Apply(rc); Wire(rc);
 		ClickManager_Resources cmr = canvas.AddComponent<ClickManager_Resources>();
 		cmr.inventoryMenu = inventoryMenu;
