@@ -1,0 +1,59 @@
+using Steamworks;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class InputTests : GameTest
+{
+	static Player P { get { return GameObject.FindGameObjectWithTag("Player").GetComponent<Player>(); } }
+
+	[Fact]
+	public void HotkeysFireFromTheirKeys()
+	{
+		EnterResources();
+		Find<GameManager>("GameManager").isInputLocked = false;
+		GameObject inventory = Find<ResourceCanvas>("Canvas").inventoryMenu;
+		Run("key I", "frames 1");
+		Assert.True(inventory.activeSelf);
+		Run("key Home", "frames 1");
+		Assert.False(inventory.activeSelf);
+		Run("key U", "wait 3");
+		Assert.Equal("Upgrades", Scene);
+	}
+
+	[Fact]
+	public void SocialButtonsRewardOnceAndHideOnlyTheirOwnButton()
+	{
+		EnterResources();
+		SocialMediaButtons social = Find<SocialMediaButtons>("SocialMediaButtons");
+		float souls = P.souls;
+		Run("key Escape", "frames 1", "click SettingsSocialMediaButtons reviewClicked");
+		Assert.Equal(souls + 50, P.souls);
+		Assert.False(GameObject.Find("reviewButton"));
+		Assert.True(social.youtubeButton.activeSelf);
+		Assert.Contains("ach_MissionReport", SteamUserStats.Unlocked);
+
+		Run("click SocialMediaButtons twitterClicked");
+		Assert.Equal(souls + 100, P.souls);
+		Assert.False(social.twitterButton.activeSelf);
+		Assert.Contains("OpenURL https://twitter.com/examplestudio", Debug.Lines);
+		Run("quit");
+		Restart();
+		EnterResources();
+		Assert.False(GameObject.Find("twitterButton"));
+		Assert.True(GameObject.Find("youtubeButton"));
+		Run("key Escape", "frames 1");
+		Assert.False(GameObject.Find("reviewButton"));
+	}
+
+	[Fact]
+	public void NumFormatShortensThousandsAndMillionsWithoutRounding()
+	{
+		Assert.Equal("9999", 9999.numFormat());
+		Assert.Equal("12,3K", 12399.numFormat());
+		Assert.Equal("123,4K", 123499.numFormat());
+		Assert.Equal("1,2M", 1299999.numFormat());
+		Assert.Equal("12,3M", 12345678.numFormat());
+		Assert.Equal("123,4M", 123456789.numFormat());
+	}
+}
