@@ -8,11 +8,11 @@ public class SaveTests : GameTest
 	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
 	static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
 
-	/// <summary>An item the catalogue holds (put first, before anything maps the catalogue).</summary>
+	/// <summary>An item the catalogue holds (added before anything maps the catalogue).</summary>
 	static Item Catalogued(int id)
 	{
 		Item item = new Item { ID = id, name = "Test item " + id, itemType = "Weapon" };
-		Find<ItemDatabase>("Item Database").items.Insert(0, item);
+		Find<ItemDatabase>("Item Database").items.Add(item);
 		return item;
 	}
 
