@@ -23,9 +23,9 @@ public static partial class GameHost
 
 	static void RegisterPrefabs()
 	{
+		AudioPrefabs();
 		ResourcesPrefabs();
 		BattlePrefabs();
-		AudioPrefabs();
 		Engine.Prefab("BackgroundAudio", () =>
 		{
 			GameObject go = Obj("BackgroundAudio");
