@@ -169,7 +169,7 @@ public static partial class GameHost
 		return null;
 	}
 
-	/// <summary>The active scene and the text of every active Text.</summary>
+	/// <summary>The active scene, the text of every active Text and every named clip playing.</summary>
 	public static string Screen()
 	{
 		System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -180,7 +180,7 @@ public static partial class GameHost
 					if (t.enabled && !string.IsNullOrEmpty(t.text)) sb.AppendLine("  " + go.name + ": " + t.text.Replace("\n", " | "));
 		foreach (GameObject go in Engine.Live())
 			foreach (AudioSource a in go.GetComponents<AudioSource>())
-				if (a.isPlaying && a.clip != null && a.clip.name != "") sb.AppendLine("  playing: " + a.clip.name + " (" + go.name + ", volume " + a.volume.ToString(CultureInfo.InvariantCulture) + ")");
+				if (a.isPlaying && a.clip != null && !string.IsNullOrEmpty(a.clip.name)) sb.AppendLine("  playing: " + a.clip.name + " (" + go.name + ", volume " + a.volume.ToString(CultureInfo.InvariantCulture) + ")");
 		return sb.ToString();
 	}
 }

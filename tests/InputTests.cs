@@ -47,6 +47,22 @@ public class InputTests : GameTest
 	}
 
 	[Fact]
+	public void LoaderLoadsBuildIndexOneWhenItsCountdownEnds()
+	{
+		LoaderPs4Manager loader = new GameObject("Loader").AddComponent<LoaderPs4Manager>();
+		loader.LoadingText = new GameObject("LoadingText");
+		loader.loadTime = 0.5f;
+		Run("wait 1");
+		Assert.True(loader);
+		loader.CanSwitch = true;
+		Run("wait 0.4");
+		Assert.True(loader);
+		Run("wait 0.2");
+		Assert.False(loader);
+		Assert.Equal("MainMenu", Scene);
+	}
+
+	[Fact]
 	public void NumFormatShortensThousandsAndMillionsWithoutRounding()
 	{
 		Assert.Equal("9999", 9999.numFormat());
