@@ -165,6 +165,9 @@ public static partial class GameHost
 			try { return m.Invoke(mb, args); }
 			catch (TargetInvocationException e) { Engine.Exceptions.Add(e.InnerException); Debug.LogException(e.InnerException); return null; }
 		}
+		// A slider dragged: "click SLIDER value V" sets its value (its wired listener is clicked next).
+		Slider slider = go.GetComponent<Slider>();
+		if (slider && method == "value" && arg != null) { slider.value = Number(arg); return slider.value; }
 		Console.WriteLine("no method " + method + " on " + name);
 		return null;
 	}
@@ -176,7 +179,7 @@ public static partial class GameHost
 		if (t) t.text = text; else Console.WriteLine("no active text " + name);
 	}
 
-	/// <summary>The active scene and the text of every active Text.</summary>
+	/// <summary>The active scene, the text of every active Text and every named clip playing.</summary>
 	public static string Screen()
 	{
 		System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -185,6 +188,9 @@ public static partial class GameHost
 			if (go.activeInHierarchy)
 				foreach (Text t in go.GetComponents<Text>())
 					if (t.enabled && !string.IsNullOrEmpty(t.text)) sb.AppendLine("  " + go.name + ": " + t.text.Replace("\n", " | "));
+		foreach (GameObject go in Engine.Live())
+			foreach (AudioSource a in go.GetComponents<AudioSource>())
+				if (a.isPlaying && a.clip != null && !string.IsNullOrEmpty(a.clip.name)) sb.AppendLine("  playing: " + a.clip.name + " (" + go.name + ", volume " + a.volume.ToString(CultureInfo.InvariantCulture) + ")");
 		return sb.ToString();
 	}
 }

@@ -23,6 +23,7 @@ public static partial class GameHost
 
 	static void RegisterPrefabs()
 	{
+		AudioPrefabs();
 		ResourcesPrefabs();
 		BattlePrefabs();
 		TutorialPrefabs();
@@ -31,6 +32,7 @@ public static partial class GameHost
 		{
 			GameObject go = Obj("BackgroundAudio");
 			for (int i = 0; i < 21; i++) go.AddComponent<AudioSource>();
+			MusicClips(go);
 			BackgroundAudio ba = Add<BackgroundAudio>(go);
 			ba.audioSrc = go.GetComponents<AudioSource>();
 			return go;
@@ -72,6 +74,7 @@ public static partial class GameHost
 		Persistent<GameInputManager>("GameInputManager");
 		LocalizationManager lm = Persistent<LocalizationManager>("LocalizationManager");
 		lm.textSourceFile = new TextAsset(ReadData("Translations.json"));
+		Fonts(lm);
 	}
 
 	static T Persistent<T>(string name, string tag = null) where T : Component

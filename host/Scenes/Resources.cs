@@ -65,6 +65,7 @@ public static partial class GameHost
 		rc.inventoryMenu = inventoryMenu;
 		rc.equipmentMenu = equipmentMenu;
 		rc.cg = canvas.GetComponent<CanvasGroup>();
+		SettingsObjects(rc, canvas);
 		Apply(rc); Wire(rc);
 		ClickManager_Resources cmr = canvas.AddComponent<ClickManager_Resources>();
 		cmr.inventoryMenu = inventoryMenu;
