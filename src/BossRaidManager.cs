@@ -69,7 +69,7 @@ public class BossRaidManager : MonoBehaviour {
 		isAvailable = true;
 		em.raidAvailable ();
 		timeRemaining = delay;
-		if (Application.loadedLevelName != "BossRaid" & p.xpLevel >= gm.bossRaidUnlockLevel) {
+		if (Application.loadedLevelName != "BossRaids" & p.xpLevel >= gm.bossRaidUnlockLevel) {
 			GameObject _bs = Instantiate (Resources.Load ("Prefabs/BossRaidsNotifyCanvas")) as GameObject;
 		}
 		yield return new WaitForSeconds (delay);

@@ -53,6 +53,7 @@ public static partial class GameHost
 		rc.inventoryMenu = inventoryMenu;
 		rc.equipmentMenu = equipmentMenu;
 		Apply(rc); Wire(rc);
+		MarketAndRaidButtons(rc);
 		ClickManager_Resources cmr = canvas.AddComponent<ClickManager_Resources>();
 		cmr.inventoryMenu = inventoryMenu;
 		cmr.equipmentMenu = equipmentMenu;
