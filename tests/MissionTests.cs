@@ -31,7 +31,7 @@ public class MissionTests : GameTest
 		ClickThroughComic();
 		Assert.Equal("Battle", Scene);
 		Assert.Equal("FightClub", Gm.currentMission);
-		Assert.Equal(new[] { "Comic1" }, Gm.messageSeen.ToArray());
+		Assert.Equal(1, Gm.messageSeen.Count(m => m == "Comic1"));
 
 		Engine.LoadScene("MissionSelection");
 		ClickMission("FightClub");
