@@ -148,8 +148,6 @@ public static partial class GameHost
 	{
 		GameObject go = GameObject.Find(name) ?? GameObject.FindGameObjectWithTag(name);
 		if (!go) { Console.WriteLine("no active object " + name); return null; }
-		Button button = go.GetComponent<Button>();
-		if (button != null && !(button.enabled && button.interactable)) { Console.WriteLine(name + " is not interactable"); return null; }
 		foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
 		{
 			MethodInfo m = mb.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)

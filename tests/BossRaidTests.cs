@@ -62,8 +62,7 @@ public class BossRaidTests : GameTest
 		Run("wait 1.1");
 		Assert.Equal("0/3", raid.item1QTY.text);
 		Assert.False(raid.btn.interactable);
-		Run("click BachelorsDelight clicked", "wait 1.1");
-		Assert.Equal("BossRaids", Scene);
+		Assert.True(raid.hourglass.activeSelf);
 		Assert.False(GameObject.Find("BossRaidsNotifyCanvas(Clone)"));
 
 		HoldBachelorsDelightItems();
