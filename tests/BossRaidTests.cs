@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -58,8 +57,11 @@ public class BossRaidTests : GameTest
 		Assert.False(Find<BossRaidButton>("JonahStory").btn.enabled);
 		Assert.True(raid.btn.enabled);
 		Assert.False(raid.btn.interactable);
+		Assert.Equal("Next Boss Raid Available In:", Find<UnityEngine.UI.Text>("NextBossRaidAvailableIn").text);
 
 		Run("wait 1.1");
+		Assert.Equal("Boss Raids Available For:", Find<UnityEngine.UI.Text>("NextBossRaidAvailableIn").text);
+		Assert.Equal("0:01", Find<UnityEngine.UI.Text>("timer").text);
 		Assert.Equal("0/3", raid.item1QTY.text);
 		Assert.False(raid.btn.interactable);
 		Assert.True(raid.hourglass.activeSelf);
