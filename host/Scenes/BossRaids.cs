@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public static partial class GameHost
 {
-	public static readonly string[] Raids = { "BachelorsDelight", "JonahStory", "AttackOfTheTomatoes", "EliteFightClub" };
+	static readonly string[] RaidNames = { "BachelorsDelight", "JonahStory", "AttackOfTheTomatoes", "EliteFightClub" };
 
 	static void BossRaids()
 	{
@@ -17,7 +17,7 @@ public static partial class GameHost
 		Add<BossRaidMenu>(canvas);
 		GameObject bar = Obj("Scrollbar", null, canvas);
 		bar.AddComponent<ConsoleScrollBossRaidManager>().ScrollBarConsole = bar.AddComponent<Scrollbar>();
-		foreach (string raid in Raids)
+		foreach (string raid in RaidNames)
 		{
 			GameObject go = Obj(raid, null, canvas);
 			BossRaidButton button = go.AddComponent<BossRaidButton>();

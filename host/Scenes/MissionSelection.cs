@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public static partial class GameHost
 {
 	/// <summary>The missions on the map, left to right (the tags ClickManager_MissionSelection reads).</summary>
-	public static readonly string[] Missions =
+	static readonly string[] MapMissions =
 	{
 		"FightClub", "GrandChase", "StreetRiot", "OctoPort", "DeepBelow", "SuicideBorderline", "Origins",
 		"PrisonBreak", "RoyalCasino", "AboveTheSky", "TheFirstSiege", "TheFirstSiegeHard"
@@ -19,12 +19,12 @@ public static partial class GameHost
 		Add<ReticleManager>(Obj("Reticle"));
 		// The map scrolls: a mission stands at x = 200 + 250 * its place, plus the map's x.
 		GameObject map = Obj("Map");
-		for (int i = 0; i < Missions.Length; i++)
+		for (int i = 0; i < MapMissions.Length; i++)
 		{
-			GameObject mission = Box(Missions[i], Missions[i], new Vector3(200 + 250 * i, 300, 0), new Vector3(200, 200, 10));
+			GameObject mission = Box(MapMissions[i], MapMissions[i], new Vector3(200 + 250 * i, 300, 0), new Vector3(200, 200, 10));
 			mission.transform.SetParent(map.transform, false);
 			mission.AddComponent<SpriteRenderer>();
-			Add<missionSelectionButton>(mission).name0 = Missions[i];
+			Add<missionSelectionButton>(mission).name0 = MapMissions[i];
 		}
 
 		GameObject bar = Obj("Scrollbar", null, Obj("Canvas"));
