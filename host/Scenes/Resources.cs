@@ -67,6 +67,7 @@ public static partial class GameHost
 		rc.cg = canvas.GetComponent<CanvasGroup>();
 		SettingsObjects(rc, canvas);
 		Apply(rc); Wire(rc);
+		MarketAndRaidButtons(rc);
 		ClickManager_Resources cmr = canvas.AddComponent<ClickManager_Resources>();
 		cmr.inventoryMenu = inventoryMenu;
 		cmr.equipmentMenu = equipmentMenu;
