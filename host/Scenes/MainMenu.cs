@@ -47,6 +47,7 @@ public static partial class GameHost
 		Obj("PlayerBase", "PlayerBase", player).AddComponent<SpriteAttacher>();
 		Add<Player>(player);
 		PlayerAnimationController pac = Add<PlayerAnimationController>(player);
+		Add<PlayerWalkOn>(player);
 		Add<ChickenReflection>(pac.reflection);
 
 		GameObject gm = Obj("GameManager", "GameManager");
