@@ -36,7 +36,7 @@ public class ClickManager_Reward : MonoBehaviour {
 
 		// Battle
 		if (GameInputManager.GetHotKeyDown(GameInputManager.HotKeyType.KeyBattle) && gm.currentMission != "JonahStory" &&
-			gm.currentMission != "AttackOfTheTomaties" && gm.currentMission != "BachelorsDelight" && gm.currentMission != "EliteFightClub") {
+			gm.currentMission != "AttackOfTheTomatoes" && gm.currentMission != "BachelorsDelight" && gm.currentMission != "EliteFightClub") {
 			sl.ClickAndLoadScene("battle", "Battle");
 		}
 

@@ -15,7 +15,7 @@ public class ReplayDisable : MonoBehaviour {
         if (gm.currentMission == "JonahStory"){
             enableBool = false;
         }
-        if (gm.currentMission == "AttackOfTheTomaties"){
+        if (gm.currentMission == "AttackOfTheTomatoes"){
             enableBool = false;
         }
         if (gm.currentMission == "BachelorsDelight"){

@@ -67,6 +67,7 @@ public static partial class GameHost
 {
 	static void BattlePrefabs()
 	{
+		RewardPrefabs();
 		// One enemy for every name the wave tables use; its stats from data/Enemy.json.
 		Engine.Prefab("Prefabs/Enemies/*", () =>
 		{
