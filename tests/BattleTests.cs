@@ -112,6 +112,7 @@ public class BattleTests : GameTest
 		Assert.Equal("Battle", Scene);
 		Run("wait 4");
 		Assert.Equal("Reward", Scene);
+		Assert.True(Find<Player>("Player"));  // kept across the load
 		Assert.Equal(20, Gm.highestWave);
 		Assert.False(Gm.isDefeat);
 		Assert.Equal(new[] { "FightClub" }, Gm.mapClearCount);

@@ -254,9 +254,12 @@ namespace UnityEngine
 		{
 			Vector3 world = position;
 			bool wasActive = gameObject.activeInHierarchy;
+			// Taken off its parent, an object stays in the scene it was in (kept across loads if its root was).
+			bool keptScene = root.gameObject.persistent;
 			if (parentRef != null) parentRef.children.Remove(this);
 			parentRef = p;
 			if (p != null) { p.children.Add(this); gameObject.persistent = false; }
+			else gameObject.persistent = keptScene;
 			if (worldPositionStays) position = world;
 			bool nowActive = gameObject.activeInHierarchy;
 			if (wasActive != nowActive) Engine.ActiveChanged(gameObject, nowActive);
