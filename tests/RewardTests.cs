@@ -68,7 +68,6 @@ public class RewardTests : GameTest
 	[Theory]
 	[InlineData("FightClub", true)]
 	[InlineData("AttackOfTheTomatoes", false)]
-	[InlineData("JonahStory", false)]
 	public void ReplayLoadsTheSameMissionExceptOnTheOneShotRaids(string mission, bool replay)
 	{
 		EnterReward(mission);

@@ -49,6 +49,9 @@ public static partial class GameHost
 			Obj(cam, "MainCamera", scenery).AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
 			typeof(WaveManager).GetField(env).SetValue(wm, scenery);
 		}
+		// The PrisonBreak props its last boss wave changes (WaveManager.amnonChanges).
+		foreach (string prop in new[] { "AmnonGuard1", "AmnonGuard2", "Naked", "NakedReflection" }) Obj(prop, null, wm.envPrisonBreak);
+		foreach (string tube in new[] { "AmnonTube", "AmnonTubeReflection" }) Obj(tube, null, wm.envPrisonBreak).AddComponent<SkeletonAnimation>();
 		for (int i = 0; i < Lanes.Length; i++)
 		{
 			float side = Lanes[i][0] == 'R' ? 1 : -1;
