@@ -8,20 +8,10 @@ public class BattleTests : GameTest
 	static Player P { get { return Find<Player>("Player"); } }
 	static WaveManager Wm { get { return Find<WaveManager>("WaveManager"); } }
 
-	/// <summary>Until the item catalogue is joined at start (issue 7), fills it as that mend will: items[ID] is the item with that ID.</summary>
-	internal static void Catalogue()
-	{
-		ItemDatabase db = Find<ItemDatabase>("Item Database");
-		if (db.items.Count > 0) return;
-		typeof(ItemDatabase).GetMethod("loadAllItems", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(db, null);
-		db.items.Sort((a, b) => a.ID.CompareTo(b.ID));
-	}
-
 	/// <summary>Enters Battle for a mission as the mission map does; wave is the one the battle opens on (WaveManager.Start set 1).</summary>
 	void EnterBattle(string mission, int wave = 1)
 	{
 		EnterResources();
-		Catalogue();
 		Gm.currentMission = mission;
 		Application.LoadLevel("Battle");
 		Run("frames 2");

@@ -7,19 +7,10 @@ public class RewardTests : GameTest
 	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
 	static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
 
-	/// <summary>Until the inventory's item button is registered (issue 7), a plain one, so taking loot can add to the inventory.</summary>
-	static void ItemButtonPrefab()
-	{
-		if (((GameObject)Resources.Load("Prefabs/Inventory/Item")).GetComponent<ItemButton>()) return;
-		Engine.Prefab("Prefabs/Inventory/Item", () => { GameObject go = new GameObject("Item"); go.tag = "ItemButton"; GameHost.Add<ItemButton>(go); return go; });
-	}
-
 	/// <summary>Reward after a session that earned these items (as the battle leaves them).</summary>
 	void EnterReward(string mission, params int[] items)
 	{
 		EnterResources();
-		BattleTests.Catalogue();
-		ItemButtonPrefab();
 		Gm.currentMission = mission;
 		Gm.invEarnedInSession.AddRange(items);
 		Gm.xpEarnedInSession = 120.7f;

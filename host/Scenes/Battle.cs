@@ -26,7 +26,7 @@ public static partial class GameHost
 
 		GameObject canvas = Obj("Canvas", "BattleCanvas");
 		Obj("WaveNumberText", null, canvas).AddComponent<Text>();
-		Add<DroneToolTipCanvas>(Obj("DroneToolTipCanvas", null, canvas));
+		PetDroneObjects();
 		Add<ReticleManager>(Obj("Reticle", null, canvas));
 		Add<GameHud>(Obj("GameHud"));
 
