@@ -179,6 +179,18 @@ public static partial class GameHost
 		if (t) t.text = text; else Console.WriteLine("no active text " + name);
 	}
 
+	/// <summary>False under a disabled Canvas or a CanvasGroup faded to nothing.</summary>
+	static bool Shown(GameObject go)
+	{
+		for (Transform t = go.transform; t != null; t = t.parent)
+		{
+			Canvas c = t.GetComponent<Canvas>();
+			CanvasGroup g = t.GetComponent<CanvasGroup>();
+			if ((c && !c.enabled) || (g && g.alpha <= 0f)) return false;
+		}
+		return true;
+	}
+
 	/// <summary>The active scene, the text of every active Text and every named clip playing.</summary>
 	public static string Screen()
 	{
@@ -187,7 +199,7 @@ public static partial class GameHost
 		foreach (GameObject go in Engine.Live())
 			if (go.activeInHierarchy)
 				foreach (Text t in go.GetComponents<Text>())
-					if (t.enabled && !string.IsNullOrEmpty(t.text)) sb.AppendLine("  " + go.name + ": " + t.text.Replace("\n", " | "));
+					if (t.enabled && Shown(go) && !string.IsNullOrEmpty(t.text)) sb.AppendLine("  " + go.name + ": " + t.text.Replace("\n", " | "));
 		foreach (GameObject go in Engine.Live())
 			foreach (AudioSource a in go.GetComponents<AudioSource>())
 				if (a.isPlaying && a.clip != null && !string.IsNullOrEmpty(a.clip.name)) sb.AppendLine("  playing: " + a.clip.name + " (" + go.name + ", volume " + a.volume.ToString(CultureInfo.InvariantCulture) + ")");

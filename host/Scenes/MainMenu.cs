@@ -46,10 +46,15 @@ public static partial class GameHost
 		// (Player.Start wears the outfit), the player before GameManager.Start, which uses it.
 		Persistent<WardrobeManager>("WardrobeManager");
 		GameObject player = Obj("Player", "Player");
-		Obj("PlayerCanvas", "PlayerCanvas", player).AddComponent<Canvas>().gameObject.AddComponent<CanvasGroup>();
+		GameObject playerCanvas = Obj("PlayerCanvas", "PlayerCanvas", player);
+		playerCanvas.AddComponent<Canvas>().gameObject.AddComponent<CanvasGroup>();
 		Obj("PlayerHP", "PlayerHP", player);
 		Obj("PlayerBase", "PlayerBase", player).AddComponent<SpriteAttacher>();
-		Add<Player>(player);
+		Player p = Add<Player>(player);
+		// The player's HUD (bars, level, souls, wave) is drawn by its canvas.
+		foreach (Component ui in new Component[] { p.levelText, p.HPText, p.soulsText, p.SoulsText, p.lifebarImage, p.xpbarImage,
+			p.hpBar.transform, p.xpBar.transform, p.playerLevel.transform, p.SoulIcon.transform, p.WaveDisplay.transform, p.Hp.transform })
+			ui.transform.SetParent(playerCanvas.transform, false);
 		PlayerAnimationController pac = Add<PlayerAnimationController>(player);
 		Add<PlayerWalkOn>(player);
 		Add<ChickenReflection>(pac.reflection);
