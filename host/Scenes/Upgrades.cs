@@ -90,12 +90,5 @@ public static partial class GameHost
 			Add<Projectile>(go);
 			return go;
 		});
-		Engine.Prefab("Prefabs/TextOnSpot_Drone", () =>
-		{
-			GameObject go = Obj("TextOnSpot_Drone");
-			Obj("Text", null, go).AddComponent<Text>();
-			go.AddComponent<TextOnSpotScript>().DestroyAfter = 1;
-			return go;
-		});
 	}
 }
