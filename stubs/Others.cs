@@ -26,9 +26,8 @@ namespace Steamworks
 	public static class SteamUserStats
 	{
 		public static readonly HashSet<string> Unlocked = new HashSet<string>();
-		public static int StoredCount { get; private set; }
-		public static bool SetAchievement(string name) { return Unlocked.Add(name) || true; }
-		public static bool StoreStats() { StoredCount++; return true; }
+		public static bool SetAchievement(string name) { Unlocked.Add(name); return true; }
+		public static bool StoreStats() { return true; }
 	}
 }
 

@@ -46,8 +46,6 @@ namespace Spine
 	{
 		public string name;
 		public int Int;
-		public float Float;
-		public string String;
 		public EventData(string name) { this.name = name; }
 	}
 
@@ -56,8 +54,6 @@ namespace Spine
 		public EventData Data { get; private set; }
 		public float Time { get; private set; }
 		public int Int { get { return Data.Int; } }
-		public float Float { get { return Data.Float; } }
-		public string String { get { return Data.String; } }
 		public Event(float time, EventData data) { Time = time; Data = data; }
 		public override string ToString() { return Data.name; }
 	}
@@ -67,20 +63,11 @@ namespace Spine
 		public abstract void Apply(Skeleton skeleton, float lastTime, float time, ExposedList<Event> firedEvents, float alpha);
 	}
 
-	/// <summary>Eases the percent between two frames; with no curve set each segment is linear.</summary>
+	/// <summary>Eases the percent between two frames; no curve is set here, so each segment is linear.</summary>
 	public abstract class CurveTimeline : Timeline
 	{
-		protected const float LINEAR = 0, STEPPED = 1;
-		readonly float[] curves;
-		public CurveTimeline(int frameCount) { curves = new float[Math.Max(0, frameCount - 1)]; }
-		public int FrameCount { get { return curves.Length + 1; } }
-		public void SetLinear(int frameIndex) { curves[frameIndex] = LINEAR; }
-		public void SetStepped(int frameIndex) { curves[frameIndex] = STEPPED; }
-		public float GetCurvePercent(int frameIndex, float percent)
-		{
-			if (frameIndex < 0 || frameIndex >= curves.Length) return percent;
-			return curves[frameIndex] == STEPPED ? 0 : percent;
-		}
+		public CurveTimeline(int frameCount) { }
+		public float GetCurvePercent(int frameIndex, float percent) { return percent; }
 	}
 
 	/// <summary>Frames are (time, x, y) triples; the bone moves from its setup position by the keyed amount.</summary>
@@ -222,7 +209,6 @@ namespace Spine
 		public event StartEndDelegate Start, End;
 		public event EventDelegate Event;
 		public event CompleteDelegate Complete;
-		public float TimeScale = 1f;
 
 		readonly SkeletonData data;
 		readonly Dictionary<int, TrackEntry> tracks = new Dictionary<int, TrackEntry>();
@@ -255,7 +241,6 @@ namespace Spine
 			return entry;
 		}
 
-		public void ClearTracks() { foreach (int t in tracks.Keys.ToList()) ClearTrack(t); }
 		public void ClearTrack(int trackIndex)
 		{
 			TrackEntry current = GetCurrent(trackIndex);
@@ -275,7 +260,6 @@ namespace Spine
 		/// keyed events fire, Complete is raised at the end of each loop.</summary>
 		public void Update(float delta)
 		{
-			delta *= TimeScale;
 			foreach (int trackIndex in tracks.Keys.ToList())
 			{
 				TrackEntry current = GetCurrent(trackIndex);

@@ -31,13 +31,9 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1f;
 		public bool loop;
-		public float pitch = 1f;
-		public float time;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
-		public void PlayOneShot(AudioClip c) { }
 	}
 
 	public class Animator : Behaviour
@@ -46,8 +42,6 @@ namespace UnityEngine
 		public string state;
 		public void SetTrigger(string name) { triggers.Add(name); }
 		public void CrossFade(string name, float duration) { state = name; }
-		public void Play(string name) { state = name; }
-		public void SetBool(string name, bool value) { }
 	}
 
 	public class Renderer : Component
@@ -55,13 +49,11 @@ namespace UnityEngine
 		public bool enabled = true;
 		public string sortingLayerName = "Default";
 		public int sortingOrder;
-		public Material material;
 	}
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
 		public Color color = Color.white;
-		public bool flipX;
 	}
 	public class MeshRenderer : Renderer { }
 

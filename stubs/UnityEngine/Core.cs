@@ -94,13 +94,9 @@ namespace UnityEngine
 		static void Set(string key, object v) { Values[key] = JsonSerializer.SerializeToElement(v); Save(); }
 		public static void Save() { File.WriteAllText(FilePath, JsonSerializer.Serialize(Values)); }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { Values.Remove(key); Save(); }
 		public static void DeleteAll() { Values.Clear(); Save(); }
 		public static void SetInt(string key, int v) { Set(key, v); }
-		public static void SetFloat(string key, float v) { Set(key, v); }
 		public static void SetString(string key, string v) { Set(key, v); }
-		public static int GetInt(string key, int d = 0) { return Values.TryGetValue(key, out var e) && e.ValueKind == JsonValueKind.Number ? (int)e.GetDouble() : d; }
-		public static float GetFloat(string key, float d = 0f) { return Values.TryGetValue(key, out var e) && e.ValueKind == JsonValueKind.Number ? (float)e.GetDouble() : d; }
 		public static string GetString(string key, string d = "") { return Values.TryGetValue(key, out var e) && e.ValueKind == JsonValueKind.String ? e.GetString() : d; }
 	}
 

@@ -1,14 +1,10 @@
 // Stand-in for the Unity engine's UI (UnityEngine.UI): plain data components that keep what the
 // game sets; nothing is drawn.
-using UnityEngine.Events;
-
 namespace UnityEngine.UI
 {
 	public class Graphic : Behaviour
 	{
 		public Color color = Color.white;
-		public Material material;
-		public bool raycastTarget = true;
 	}
 
 	public class Text : Graphic
@@ -29,16 +25,11 @@ namespace UnityEngine.UI
 		public bool interactable = true;
 	}
 
-	public class Button : Selectable
-	{
-		public class ButtonClickedEvent : UnityEvent { }
-		public ButtonClickedEvent onClick = new ButtonClickedEvent();
-	}
+	public class Button : Selectable { }
 
 	public class Slider : Selectable
 	{
 		public float value;
-		public float minValue, maxValue = 1f;
 	}
 
 	public class Scrollbar : Selectable
@@ -52,13 +43,7 @@ namespace UnityEngine.UI
 
 	public class ScrollRect : Behaviour
 	{
-		public float verticalNormalizedPosition, horizontalNormalizedPosition;
-		public RectTransform content;
-	}
-
-	public class Toggle : Selectable
-	{
-		public bool isOn;
+		public float verticalNormalizedPosition;
 	}
 
 	public class InputField : Selectable
