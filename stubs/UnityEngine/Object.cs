@@ -268,6 +268,7 @@ namespace UnityEngine
 			}
 			return t;
 		}
+		public void Translate(Vector3 v) { localPosition += v; }
 		public void Rotate(Vector3 euler) { localRotation = Quaternion.Euler(localRotation.eulerAngles + euler); }
 	}
 
