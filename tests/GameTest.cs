@@ -42,5 +42,6 @@ public abstract class GameTest : IDisposable
 	{
 		try { Directory.Delete(DataPath, true); } catch (IOException) { }
 		if (File.Exists(DataPath + "\\CASaveData.xml")) File.Delete(DataPath + "\\CASaveData.xml");
+		NoExceptions();   // no test may leave an exception in the game's log
 	}
 }

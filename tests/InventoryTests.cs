@@ -25,7 +25,7 @@ public class InventoryTests : HubTest
 		Open();
 		Assert.Equal(new[] { 30, 54 }, Buttons().Select(b => b.ID).OrderBy(i => i));
 		Assert.Equal("2", Button(54).itemQTY.text);
-		NoHubExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -44,7 +44,7 @@ public class InventoryTests : HubTest
 		Assert.Equal(2, Inv.inventory.Count(i => i.ID == 54));
 		Open();
 		Assert.True(Find<InvFullButton>("InvFullButton").target.activeSelf);
-		NoHubExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -62,7 +62,7 @@ public class InventoryTests : HubTest
 		Assert.Null(P.weaponSlot);
 		Assert.Equal("Boxing Gloves", Inv.inventory.Single().name);
 		Assert.Equal(77, Button(77).ID);
-		NoHubExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -107,7 +107,7 @@ public class InventoryTests : HubTest
 		Run("frames 1");
 		Assert.Empty(Buttons());
 		Assert.Empty(Inv.inventory);
-		NoHubExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -126,7 +126,7 @@ public class InventoryTests : HubTest
 		Assert.Equal("150", Find<SlotPurchaseButton>("SlotPurchaseButton(Clone)").costText.text);
 		Run("click SlotPurchaseButton(Clone) buyPressed");  // 50 souls: too few
 		Assert.Equal(9, P.slotsAvailable);
-		NoHubExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -142,6 +142,6 @@ public class InventoryTests : HubTest
 		Assert.Equal("White Shirt", tips.equipName.text);
 		Run("click Canvas toggleInventoryMenuWithSound");
 		Assert.False(tips.toolTipEquip.activeSelf);
-		NoHubExceptions();
+		NoExceptions();
 	}
 }

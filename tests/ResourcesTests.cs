@@ -10,9 +10,6 @@ public abstract class HubTest : GameTest
 	protected static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
 	protected static int Count(string tag) { return GameObject.FindGameObjectsWithTag(tag).Length; }
 
-	/// <summary>No exception but the background music's (its clips are the audio job's).</summary>
-	protected static void NoHubExceptions() { Assert.DoesNotContain(Engine.Exceptions, e => !e.StackTrace.Contains("BackgroundAudio.")); }
-
 	/// <summary>Enters Resources owning the first level of each named resource upgrade.</summary>
 	protected void EnterHub(params string[] upgrades)
 	{
@@ -52,7 +49,7 @@ public class ResourcesTests : HubTest
 		Run("mouse 0 0", "wait 3", "mouse 400 165", "wait 1");
 		Assert.Equal(souls, (int)P.souls);
 		Assert.Equal(souls.ToString(), Find<UnityEngine.UI.Text>("SoulsTextResources").text);
-		NoHubExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -79,7 +76,7 @@ public class ResourcesTests : HubTest
 			Run("mouse " + GameObject.FindWithTag("ItemDrop").transform.position.x + " 175", "wait 2.1");
 		Assert.Equal(0, Count("ItemDrop"));
 		Assert.Equal(drops, Inv.inventory.Count);
-		NoHubExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -109,7 +106,7 @@ public class ResourcesTests : HubTest
 		Assert.Equal(3, Count("SoulDrop"));        // the monkeys' keyed hit
 		Run("wait 7.5");                           // the fighter strikes within 3 to 7 s: a passive soul
 		Assert.True(P.souls >= 1);
-		NoHubExceptions();
+		NoExceptions();
 	}
 
 	[Fact]

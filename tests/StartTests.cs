@@ -10,6 +10,7 @@ public class StartTests : GameTest
 		Assert.True(UnityEngine.GameObject.Find("MainMenu"));
 		EnterResources();
 		Run("quit");
+		NoExceptions();
 		Assert.True(File.Exists(DataPath + "\\CASaveData.xml"));
 	}
 }

@@ -11,11 +11,10 @@ public class UpgradeTests : GameTest
 
 	static string Tile(string tile, string text) { return GameObject.Find(tile).transform.Find(text).GetComponent<Text>().text; }
 
-	/// <summary>Resources, then Upgrades; what the hub's first visit threw (its tutorial, another job) is left behind.</summary>
+	/// <summary>Resources, then Upgrades.</summary>
 	void EnterUpgrades(float souls, float level)
 	{
 		EnterResources();
-		Engine.Exceptions.Clear();
 		P.souls = souls;
 		P.soulsMax = 100000;
 		P.xpLevel = level;
@@ -66,7 +65,6 @@ public class UpgradeTests : GameTest
 	public void TabsSwitchAndAvailableBadgesShow()
 	{
 		EnterResources();
-		Engine.Exceptions.Clear();
 		Assert.False(GameObject.Find("UpgradesAvailable"));
 		P.souls = 60;
 		Run("wait 1.1");
@@ -89,7 +87,6 @@ public class UpgradeTests : GameTest
 	public void LastLevelShowsCompleteAndCountsMaxedTracks()
 	{
 		EnterResources();
-		Engine.Exceptions.Clear();
 		GM.battleUpgrades.Add(UD.BattleUpgradeMapping["Attack_9"]);
 		GM.battleUpgrades.Add(UD.BattleUpgradeMapping["Defense_8"]);     // maxed
 		GM.resourceUpgrades.Add(UD.ResourceUpgradeMapping["boombox_1"]); // not maxed
