@@ -4,8 +4,6 @@ using Xunit;
 
 public class BattleTests : GameTest
 {
-	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
-	static Player P { get { return Find<Player>("Player"); } }
 	static WaveManager Wm { get { return Find<WaveManager>("WaveManager"); } }
 
 	/// <summary>Enters Battle for a mission as the mission map does; wave is the one the battle opens on (WaveManager.Start set 1).</summary>

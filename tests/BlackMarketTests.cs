@@ -4,8 +4,6 @@ using Xunit;
 public class BlackMarketTests : GameTest
 {
 	static BlackMarketManager Bm { get { return BlackMarketManager.Instance; } }
-	static Player P { get { return Find<Player>("Player"); } }
-	static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
 
 	/// <summary>Restarts the cycle with a one-second wait and a two-second offer.</summary>
 	static void ShortCycle()

@@ -4,8 +4,6 @@ using Xunit;
 public class BossRaidTests : GameTest
 {
 	static BossRaidManager Raids { get { return BossRaidManager.Instance; } }
-	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
-	static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
 
 	/// <summary>Restarts the cycle closed for one second, then open for two.</summary>
 	static void ShortCycle()

@@ -31,6 +31,10 @@ public abstract class GameTest : IDisposable
 
 	protected static T Find<T>(string name) where T : Component { return GameHost.Find<T>(name); }
 
+	protected static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
+	protected static Player P { get { return Find<Player>("Player"); } }
+	protected static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
+
 	protected static string Scene { get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; } }
 
 	/// <summary>Goes from the main menu to Resources as a user does ("press any key").</summary>

@@ -5,7 +5,6 @@ using Xunit;
 
 public class InputTests : GameTest
 {
-	static Player P { get { return GameObject.FindGameObjectWithTag("Player").GetComponent<Player>(); } }
 
 	[Fact]
 	public void HotkeysFireFromTheirKeys()

@@ -4,7 +4,6 @@ using Xunit;
 
 public class MissionTests : GameTest
 {
-	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
 
 	static void ClickMission(string mission)
 	{

@@ -5,8 +5,6 @@ using Xunit;
 
 public class ProgressionTests : GameTest
 {
-	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
-	static Player P { get { return Find<Player>("Player"); } }
 	static int Count(string name) { return Engine.Live().Count(o => o.name == name); }
 	static string Attachment(string slot) { return P.GetComponent<PlayerAnimationController>().skeletonAnimation.skeleton.attachments[slot]; }
 

@@ -5,9 +5,6 @@ using Xunit;
 /// <summary>A returning player (tutorials seen) on the Resources hub; drops land on the ground at y 150.</summary>
 public abstract class HubTest : GameTest
 {
-	protected static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
-	protected static Player P { get { return Find<Player>("Player"); } }
-	protected static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
 	protected static int Count(string tag) { return GameObject.FindGameObjectsWithTag(tag).Length; }
 
 	/// <summary>Enters Resources owning the first level of each named resource upgrade.</summary>

@@ -4,8 +4,6 @@ using Xunit;
 
 public class RewardTests : GameTest
 {
-	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
-	static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
 
 	/// <summary>Reward after a session that earned these items (as the battle leaves them).</summary>
 	void EnterReward(string mission, params int[] items)

@@ -4,9 +4,6 @@ using Xunit;
 
 public class SaveTests : GameTest
 {
-	static Player P { get { return GameObject.FindGameObjectWithTag("Player").GetComponent<Player>(); } }
-	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
-	static Inventory Inv { get { return Find<Inventory>("Inventory"); } }
 
 	/// <summary>An item the catalogue holds (added before anything maps the catalogue).</summary>
 	static Item Catalogued(int id)

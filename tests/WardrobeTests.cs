@@ -5,8 +5,6 @@ using Xunit;
 
 public class WardrobeTests : GameTest
 {
-	static GameManager Gm { get { return Find<GameManager>("GameManager"); } }
-	static Player P { get { return Find<Player>("Player"); } }
 
 	static void OpenWardrobe() { Run("click Canvas OnClickWardrobe", "wait 1"); Assert.Equal("Wardrobe", Scene); }
 
