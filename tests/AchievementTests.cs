@@ -5,11 +5,9 @@ using Xunit;
 
 public class AchievementTests : GameTest
 {
-	Player P { get { return Find<Player>("Player"); } }
-	GameManager GM { get { return Find<GameManager>("GameManager"); } }
 	static AchievementsDatabase DB { get { return AchievementsDatabase.Instance; } }
 
-	int Counter(int id) { return GM.achievements.First(a => a.achievementID == id).achievementCounter; }
+	int Counter(int id) { return Gm.achievements.First(a => a.achievementID == id).achievementCounter; }
 
 	static string[] PopUps()
 	{

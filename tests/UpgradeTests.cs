@@ -5,8 +5,6 @@ using Xunit;
 
 public class UpgradeTests : GameTest
 {
-	Player P { get { return Find<Player>("Player"); } }
-	GameManager GM { get { return Find<GameManager>("GameManager"); } }
 	UpgradeDatabase UD { get { return Find<UpgradeDatabase>("UpgradeDatabase"); } }
 
 	static string Tile(string tile, string text) { return GameObject.Find(tile).transform.Find(text).GetComponent<Text>().text; }
@@ -57,7 +55,7 @@ public class UpgradeTests : GameTest
 		EnterUpgrades(49, 1);
 		Run("click Attack buy");
 		Assert.Equal(49, P.souls);
-		Assert.Empty(GM.battleUpgrades);
+		Assert.Empty(Gm.battleUpgrades);
 		Assert.Equal("0/10", Tile("Attack", "amountOwnedText"));
 	}
 
@@ -87,17 +85,17 @@ public class UpgradeTests : GameTest
 	public void LastLevelShowsCompleteAndCountsMaxedTracks()
 	{
 		EnterResources();
-		GM.battleUpgrades.Add(UD.BattleUpgradeMapping["Attack_9"]);
-		GM.battleUpgrades.Add(UD.BattleUpgradeMapping["Defense_8"]);     // maxed
-		GM.resourceUpgrades.Add(UD.ResourceUpgradeMapping["boombox_1"]); // not maxed
+		Gm.battleUpgrades.Add(UD.BattleUpgradeMapping["Attack_9"]);
+		Gm.battleUpgrades.Add(UD.BattleUpgradeMapping["Defense_8"]);     // maxed
+		Gm.resourceUpgrades.Add(UD.ResourceUpgradeMapping["boombox_1"]); // not maxed
 		Run("click Canvas OnClickUpgrades", "wait 1");
 		P.souls = 60000; P.xpLevel = 55;
 		Run("click Attack buy", "wait 1");
 		Assert.Equal("Complete", Tile("Attack", "costText"));
 		Assert.Equal("10/10", Tile("Attack", "amountOwnedText"));
-		Assert.Single(GM.battleUpgrades, u => u.name == "Attack");
+		Assert.Single(Gm.battleUpgrades, u => u.name == "Attack");
 		Assert.True(GameObject.Find("MaxedUpgradeCanvas(Clone)"));
-		int Count(int id) { return GM.achievements.First(a => a.achievementID == id).achievementCounter; }
+		int Count(int id) { return Gm.achievements.First(a => a.achievementID == id).achievementCounter; }
 		Assert.Equal(new[] { 2, 2, 0 }, new[] { Count(35), Count(36), Count(37) });
 		Run("click Attack buy");
 		Assert.Equal(0, P.souls);   // nothing past the last level
@@ -110,7 +108,7 @@ public class UpgradeTests : GameTest
 		EnterUpgrades(1000, 1);
 		Run("click Attack buy", "wait 0.1", "click Attack buy", "quit");
 		Restart();
-		Assert.Same(UD.BattleUpgradeMapping["Attack_2"], Assert.Single(GM.battleUpgrades));
+		Assert.Same(UD.BattleUpgradeMapping["Attack_2"], Assert.Single(Gm.battleUpgrades));
 		Assert.Same(UD.battleUpgrades.First(u => u.name == "drone pet" && u.level == 3), UD.BattleUpgradeMapping["drone pet_3"]);
 	}
 
@@ -123,12 +121,12 @@ public class UpgradeTests : GameTest
 		CanvasGroup canvas = Find<CanvasGroup>("PetDroneCanvas");
 		Assert.Equal(1, canvas.alpha);
 		Assert.True(canvas.interactable);
-		Assert.True(GM.isInputLocked);
+		Assert.True(Gm.isInputLocked);
 		Assert.False(Camera.main);
 		Run("type nameField Sparky", "click PetDroneCanvas doneButton");
 		Assert.Equal(0, canvas.alpha);
-		Assert.False(GM.isPetDroneEvent);
-		Assert.False(GM.isInputLocked);
+		Assert.False(Gm.isPetDroneEvent);
+		Assert.False(Gm.isInputLocked);
 		Assert.True(Camera.main);
 		Assert.Equal(5, P.droneAttack);
 		Run("quit");
@@ -140,7 +138,7 @@ public class UpgradeTests : GameTest
 	public void DroneShootsAnEnemyEveryAttackSpeedSeconds()
 	{
 		EnterResources();
-		GM.battleUpgrades.Add(UD.BattleUpgradeMapping["drone pet_2"]);
+		Gm.battleUpgrades.Add(UD.BattleUpgradeMapping["drone pet_2"]);
 		P.calculateStats();
 		GameObject enemy = GameHost.Obj("enemyC1", "Enemy");
 		enemy.transform.position = new Vector3(500, 0, 0);
