@@ -76,6 +76,12 @@ public static partial class GameHost
 
 	public static string ReadData(string file) { return File.ReadAllText(Path.Combine(DataDir, file)); }
 
+	/// <summary>A prefab of one object, named after the path's last part, holding one of the game's components.</summary>
+	static GameObject Prefab<T>(string path, string tag = null) where T : Component
+	{
+		return Engine.Prefab(path, () => { GameObject go = Obj(path.Substring(path.LastIndexOf('/') + 1).TrimEnd('*'), tag); Add<T>(go); return go; });
+	}
+
 	public static void Apply(object target, string dataKey = null)
 	{
 		string file = Path.Combine(DataDir, target.GetType().Name + ".json");

@@ -100,12 +100,7 @@ public static partial class GameHost
 				lb.Hp.AddComponent<Image>();
 				return go;
 			});
-		Engine.Prefab("Prefabs/TextOnSpot*", () =>
-		{
-			GameObject go = Obj("TextOnSpot");
-			Add<TextOnSpotScript>(go);
-			return go;
-		});
+		Prefab<TextOnSpotScript>("Prefabs/TextOnSpot*");
 		Engine.Prefab("Prefabs/WaveTextCanvas", () =>
 		{
 			GameObject go = Obj("WaveTextCanvas");

@@ -143,23 +143,8 @@ public static partial class GameHost
 			Add<ItemDrop>(go);
 			return go;
 		});
-		Engine.Prefab("Prefabs/Inventory/Item", () =>
-		{
-			GameObject go = Obj("Item", "ItemButton");
-			Add<ItemButton>(go);
-			return go;
-		});
-		Engine.Prefab("Prefabs/Inventory/SlotPurchaseButton", () =>
-		{
-			GameObject go = Obj("SlotPurchaseButton", "SlotPurchaseButton");
-			Add<SlotPurchaseButton>(go);
-			return go;
-		});
-		Engine.Prefab("Prefabs/UnclaimedItemsCanvas", () =>
-		{
-			GameObject go = Obj("UnclaimedItemsCanvas", "UnclaimedItems");
-			Add<UnclaimedItems>(go);
-			return go;
-		});
+		Prefab<ItemButton>("Prefabs/Inventory/Item", "ItemButton");
+		Prefab<SlotPurchaseButton>("Prefabs/Inventory/SlotPurchaseButton", "SlotPurchaseButton");
+		Prefab<UnclaimedItems>("Prefabs/UnclaimedItemsCanvas", "UnclaimedItems");
 	}
 }

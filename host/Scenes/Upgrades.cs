@@ -84,11 +84,6 @@ public static partial class GameHost
 	static void UpgradesPrefabs()
 	{
 		RoosterTalesPrefabs();
-		Engine.Prefab("Prefabs/Enemies/Projectile", () =>
-		{
-			GameObject go = Obj("Projectile");
-			Add<Projectile>(go);
-			return go;
-		});
+		Prefab<Projectile>("Prefabs/Enemies/Projectile");
 	}
 }
