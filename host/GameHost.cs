@@ -119,6 +119,19 @@ public static partial class GameHost
 			}
 	}
 
+	/// <summary>Skeleton data is art, a blank placeholder: it declares the one-second clips the code plays with
+	/// the keys the code listens for, spread over the clip (e.g. "OnHit" at 0.5 s, "OnComplete" at its end).</summary>
+	static void Keys(SkeletonAnimation sa, IEnumerable<string> clips, params string[] keys)
+	{
+		foreach (string clip in clips)
+		{
+			Spine.Animation a = sa.skeleton.Data.Declare(clip, 1f);
+			for (int i = 0; i < keys.Length; i++) a.Key((i + 1f) / keys.Length, keys[i]);
+		}
+	}
+
+	static IEnumerable<string> Numbered(string prefix, int count) { return Enumerable.Range(1, count).Select(i => prefix + i); }
+
 	public static T Find<T>(string objectName) where T : Component
 	{
 		GameObject go = GameObject.Find(objectName);

@@ -122,9 +122,6 @@ public class BattleTests : GameTest
 	public void EnemyHitsHurtThePlayerAndHisDeathLoadsRewardAsDefeat()
 	{
 		EnterBattle("FightClub", 3);
-		// The attack clip's "OnHit" and "OnComplete" keys and the death clip's "OnComplete" key (art), raised as the runtime does.
-		((GameObject)Resources.Load("Prefabs/Enemies/StreetThug")).GetComponent<SkeletonAnimation>().skeletonDataAsset.data.Declare("attack1", 1f).Key(0.5f, "OnHit").Key(1f, "OnComplete");
-		Find<PlayerAnimationController>("Player").skeletonAnimation.skeletonDataAsset.data.Declare("fists_death", 1f).Key(1f, "OnComplete");
 		float full = P.hp;
 		for (int i = 0; i < 300 && P.hp == full; i++) Run("frames 1");
 		Assert.True(P.hp == full - 2 || P.hp == full - 4);  // attack 3 less defense 1, doubled on a crit

@@ -91,15 +91,10 @@ public class ResourcesTests : HubTest
 	public void OwnedHelpersHitThePotThemselves()
 	{
 		EnterHub("soulcrusher", "threemonkeys", "soulfighters");
-		ThreeMonkeysAnimationController monkeys = Find<ThreeMonkeysAnimationController>("Monkeys");
-		foreach (string a in new[] { "attack1", "attack2", "attack3" })
-			monkeys.skeletonAnimation.skeleton.Data.Declare(a, 1f).Key(0.2f, "OnHit");
-		foreach (string a in new[] { "1_attack1", "1_attack2", "1_attack3", "1_attack4" })
-			Find<SoulFightersAnimationController>("Fighter1").skeletonAnimation.skeleton.Data.Declare(a, 1f).Key(0.2f, "OnHit");
 		Assert.False(GameObject.Find("Fighter2"));   // one fighter owned
 		Run("mouse 400 300", "press", "press");
 		Assert.Equal(2, Count("SoulDrop"));        // the hit and the soul crusher
-		Run("frames 15");
+		Run("frames 25");
 		Assert.Equal(3, Count("SoulDrop"));        // the monkeys' keyed hit
 		Run("wait 7.5");                           // the fighter strikes within 3 to 7 s: a passive soul
 		Assert.True(P.souls >= 1);

@@ -140,23 +140,14 @@ public class UpgradeTests : GameTest
 		EnterResources();
 		Gm.battleUpgrades.Add(UD.BattleUpgradeMapping["drone pet_2"]);
 		P.calculateStats();
-		GameObject enemy = GameHost.Obj("enemyC1", "Enemy");
-		enemy.transform.position = new Vector3(500, 0, 0);
-		Enemy e = enemy.AddComponent<Enemy>();
-		e.health = 100;
-		e.defense = 4;
-		enemy.AddComponent<EnemyWalkOn>().enabled = false;
-		GameHost.Add<AnimationController>(enemy);
-		GameHost.Obj("lifebarC1").AddComponent<Animator>();
-		GameHost.Obj("WaveManager");
-		GameHost.Add<GameHud>(GameHost.Obj("GameHud"));
-		DronePet drone = GameHost.PetDroneObjects();
+		Gm.currentMission = "FightClub";
+		Application.LoadLevel("Battle");
 		Run("wait 3.1");
-		Assert.Equal(100, e.health);
-		Run("wait 0.2");
-		Assert.Equal(94, e.health);   // attack 10 - defense 4
-		Assert.Same(enemy, drone.chosenEnemy);
+		Enemy e = Find<DronePet>("PetDrone").chosenEnemy.GetComponent<Enemy>();
 		Assert.True(GameObject.Find("Projectile(Clone)"));
+		Assert.Equal(12, e.health);
+		Run("wait 0.2");
+		Assert.Equal(2, e.health);   // attack 10 - defense 0
 		Assert.Equal("ATK 10", Find<Text>("atk").text);
 		Assert.Equal("ATK SPD 3s", Find<Text>("atkSpeed").text);
 	}

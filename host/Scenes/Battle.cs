@@ -3,7 +3,6 @@
 // points, the battle canvas, the HUD, the reticle and the ground the souls land on; and the
 // prefabs the battle instantiates and then uses (enemies, lifebars, floating texts, wave text,
 // soul pickups, item drops).
-using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -79,9 +78,10 @@ public static partial class GameHost
 			go.GetComponent<BoxCollider>().center = new Vector3(0, 50, 0);
 			Obj("Mesh", null, go).AddComponent<MeshRenderer>();
 			SkeletonAnimation sa = go.AddComponent<SkeletonAnimation>();
-			sa.skeletonDataAsset = new SkeletonDataAsset();
-			// The death clip's "OnComplete" key (art) removes the fallen enemy.
-			sa.skeletonDataAsset.data.Declare("death", 1f).Key(1f, "OnComplete");
+			// An attack hits the player on its "OnHit" key; "OnComplete" ends an attack or a hit (back
+			// to idle) and the death clip (the fallen enemy is removed).
+			Keys(sa, Numbered("attack", 6), "OnHit", "OnComplete");
+			Keys(sa, new[] { "hit", "death" }, "OnComplete");
 			AnimationController ac = go.AddComponent<AnimationController>();
 			ac.skeletonAnimation = sa;
 			Wire(ac);

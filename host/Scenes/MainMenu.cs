@@ -1,5 +1,6 @@
 // The host's first scene: the persistent managers (made once; a later main menu finds them
 // kept) and the main menu with its splash, "press any key" loader and language buttons.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -56,6 +57,10 @@ public static partial class GameHost
 			p.hpBar.transform, p.xpBar.transform, p.playerLevel.transform, p.SoulIcon.transform, p.WaveDisplay.transform, p.Hp.transform })
 			ui.transform.SetParent(playerCanvas.transform, false);
 		PlayerAnimationController pac = Add<PlayerAnimationController>(player);
+		// The death clip of each stance (an item with no equipment type leaves the stance empty) and
+		// the egg's end on "OnComplete", which takes the fallen player to Reward.
+		Keys(pac.skeletonAnimation, new[] { "fists", "pistol", "swords", "greatsword", "shotgun", "flame", "automatic", "chainsaw", "rifle", "" }.Select(s => s + "_death"), "OnComplete");
+		Keys(pac.eggSkeletonAnimation, new[] { "death" }, "OnComplete");
 		Add<PlayerWalkOn>(player);
 		Add<ChickenReflection>(pac.reflection);
 

@@ -1,5 +1,6 @@
 // The host's Resources scene (the hub): cameras, the canvas with its inventory and equipment
 // menus, the pot, the chest, the helpers and the objects GameManager looks up there.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -96,11 +97,14 @@ public static partial class GameHost
 		ThreeMonkeys monkeys = Add<ThreeMonkeys>(Obj("ThreeMonkeys"));
 		monkeys.monkeys = Add<ThreeMonkeysAnimationController>(Obj("Monkeys", null, monkeys.gameObject));
 		monkeys.monkeys.cmr = cmr;
+		// The helpers' attacks hit the pot on "OnHit" and go back to idle on "OnComplete".
+		Keys(monkeys.monkeys.skeletonAnimation, Numbered("attack", 3), "OnHit", "OnComplete");
 		SoulFighters fighters = Add<SoulFighters>(Tagged("SoulFighters"));
 		for (int i = 1; i <= 8; i++)
 		{
 			SoulFightersAnimationController f = Add<SoulFightersAnimationController>(Obj("Fighter" + i, null, fighters.gameObject));
 			f.cmr = cmr;
+			Keys(f.skeletonAnimation, Numbered("1_attack", 4).Append("2_attack1"), "OnHit", "OnComplete");
 			typeof(SoulFighters).GetField("fighter" + i).SetValue(fighters, f);
 		}
 		WardrobeHubButton(canvas);
