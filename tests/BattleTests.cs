@@ -98,12 +98,25 @@ public class BattleTests : GameTest
 		KillArrived();
 		Run("wait 5");
 		Assert.Equal("Battle", Scene);
-		Run("wait 4");
+		Run("wait 7");  // the boss's fall slows time for a moment
 		Assert.Equal("Reward", Scene);
 		Assert.True(Find<Player>("Player"));  // kept across the load
 		Assert.Equal(20, Gm.highestWave);
 		Assert.False(Gm.isDefeat);
 		Assert.Equal(new[] { "FightClub" }, Gm.mapClearCount);
+	}
+
+	[Fact]
+	public void ABossWavesBossIsAMinibossFromTheDataAndItsKillCountsForMinibossHunter()
+	{
+		EnterBattle("FightClub", 10);
+		Run("wait 9");
+		Assert.Equal("GadgetInspector", Wm.w.enemyR1Prefab);
+		Assert.Equal(Enemy.EnemyType.miniboss, GameObject.Find("enemyR1").GetComponent<Enemy>().enemyType);
+		Assert.Equal(Vector3.zero, GameObject.Find("lifebarR1").transform.position);  // a miniboss bar keeps its prefab's place; a normal one sits over its lane
+		Assert.NotEqual(Vector3.zero, GameObject.Find("lifebarL1").transform.position);
+		KillArrived();
+		Assert.Equal(1, Gm.achievements.First(a => a.achievementID == 46).achievementCounter);  // Miniboss Hunter I
 	}
 
 	[Fact]

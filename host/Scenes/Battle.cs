@@ -72,7 +72,7 @@ public static partial class GameHost
 	{
 		RewardPrefabs();
 		// One enemy for every name the wave tables use; its stats from data/Enemy.json.
-		Engine.Prefab("Prefabs/Enemies/*", () =>
+		System.Func<GameObject> enemy = () =>
 		{
 			GameObject go = Obj("Enemy", "Enemy");
 			go.AddComponent<BoxCollider>().size = new Vector3(100, 100, 1);
@@ -90,7 +90,12 @@ public static partial class GameHost
 			ApplyEntry(ewo, "Enemy", "EnemyWalkOn");
 			Wire(ewo);
 			return go;
-		});
+		};
+		Engine.Prefab("Prefabs/Enemies/*", enemy);
+		// Each boss: the same enemy with its own entry of data/Enemy.json applied over it.
+		foreach (var entry in System.Text.Json.Nodes.JsonNode.Parse(ReadData("Enemy.json")).AsObject())
+			if (entry.Key != "Enemy" && entry.Key != "EnemyWalkOn")
+				Engine.Prefab("Prefabs/Enemies/" + entry.Key, () => { GameObject go = enemy(); ApplyEntry(go.GetComponent<Enemy>(), "Enemy", entry.Key); return go; });
 		foreach (string name in new[] { "LifebarOnSpot", "LifebarMiniboss", "LifebarBoss", "LifebarBossRaid" })
 			Engine.Prefab("Prefabs/" + name, () =>
 			{
