@@ -65,6 +65,13 @@ public static partial class GameHost
 		return go;
 	}
 
+	/// <summary>A button as the scene wires it: its image, its Button, and the handler on another object as its onClick listener.</summary>
+	static void Pressable(GameObject go, UnityEngine.Events.UnityAction handler)
+	{
+		go.AddComponent<Image>();
+		go.AddComponent<Button>().onClick.AddListener(handler);
+	}
+
 	/// <summary>Adds a component, applies data/TYPE.json to it, and fills its empty engine references.</summary>
 	public static T Add<T>(GameObject go, string dataKey = null) where T : Component
 	{
@@ -175,6 +182,9 @@ public static partial class GameHost
 			MethodInfo m = mb.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
 				.FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1));
 			if (m == null) continue;
+			// A handler that a button elsewhere carries as its listener is pressed through that button.
+			Button wired = Engine.Live().SelectMany(g => g.GetComponents<Button>()).FirstOrDefault(b => b.onClick.Calls(mb, method));
+			if (Refused(wired ? wired.gameObject : go)) return null;
 			object[] args = null;
 			if (arg != null)
 			{
@@ -184,11 +194,35 @@ public static partial class GameHost
 			try { return m.Invoke(mb, args); }
 			catch (TargetInvocationException e) { Engine.Exceptions.Add(e.InnerException); Debug.LogException(e.InnerException); return null; }
 		}
-		// A slider dragged: "click SLIDER value V" sets its value (its wired listener is clicked next).
-		Slider slider = go.GetComponent<Slider>();
-		if (slider && method == "value" && arg != null) { slider.value = Number(arg); return slider.value; }
+		if (Refused(go)) return null;
+		// A button pressed: "click BUTTON onClick" calls its listeners.
+		Button button = go.GetComponent<Button>();
+		if (button && method == "onClick")
+		{
+			try { button.onClick.Invoke(); }
+			catch (Exception e) { Engine.Exceptions.Add(e); Debug.LogException(e); }
+			return null;
+		}
+		// A slider or scrollbar dragged: "click OBJECT value V" sets its value (its wired listener is clicked next).
+		if (method == "value" && arg != null)
+		{
+			if (go.GetComponent<Slider>() is Slider slider) return slider.value = Number(arg);
+			if (go.GetComponent<Scrollbar>() is Scrollbar bar) return bar.value = Number(arg);
+		}
 		Console.WriteLine("no method " + method + " on " + name);
 		return null;
+	}
+
+	/// <summary>True, printing why, when the user could not press go: it is inactive, its Button (slider,
+	/// scrollbar) is disabled or not interactable, or the code hid the button's image.</summary>
+	static bool Refused(GameObject go)
+	{
+		Selectable s = go.GetComponent<Selectable>();
+		Image image = go.GetComponent<Image>();
+		string why = !go.activeInHierarchy ? "inactive" : s && !s.enabled ? "disabled" : s && !s.interactable ? "not interactable"
+			: s && image && !image.enabled ? "hidden" : null;
+		if (why != null) Console.WriteLine("refused: " + go.name + " is " + why);
+		return why != null;
 	}
 
 	/// <summary>Typing into a text field: the active object named name shows the typed text.</summary>

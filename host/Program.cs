@@ -19,6 +19,8 @@ public static class Program
 			while ((line = Console.ReadLine()) != null)
 				if (!GameHost.Command(line)) break;
 		}
+		// The input has ended: the program closes as a game's window does.
+		if (!UnityEngine.Engine.QuitRequested) UnityEngine.Application.Quit();
 		return 0;
 	}
 }

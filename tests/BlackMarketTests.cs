@@ -47,9 +47,10 @@ public class BlackMarketTests : GameTest
 	[Fact]
 	public void ScreenShowsTheOfferAndATradePaysOnceOrNotAtAll()
 	{
+		P.xpLevel = Gm.blackMarketUnlockLevel;
 		EnterResources();
 		ShortCycle();
-		Run("wait 1.1", "click Canvas OnClickBlackMarket", "wait 0.1");
+		Run("wait 1.1", "click blackMarketButton onClick", "wait 0.1");
 		Assert.Equal("BlackMarket", Scene);
 		int id = Bm.currentBMTID, qty = Bm.currentBMTQty;
 		Assert.Equal(Bm.currentBMTName + "     0/" + qty, Find<UnityEngine.UI.Text>("itemQty").text);

@@ -45,10 +45,10 @@ public class BossRaidTests : GameTest
 	[Fact]
 	public void RaidButtonIsLockedClosedOrPressableAndEnteringSpendsTheItems()
 	{
+		P.xpLevel = Gm.bossRaidUnlockLevel;
 		EnterResources();
-		Find<Player>("Player").xpLevel = 15;
 		Gm.missionsUnlocked.Add("BachelorsDelight");
-		Run("click Canvas OnClickBossRaids", "wait 0.1");
+		Run("click bossRaidButton onClick", "wait 0.1");
 		Assert.Equal("BossRaids", Scene);
 		ShortCycle();
 		BossRaidButton raid = Find<BossRaidButton>("BachelorsDelight");

@@ -10,7 +10,7 @@ public class InputTests : GameTest
 	public void HotkeysFireFromTheirKeys()
 	{
 		EnterResources();
-		Find<GameManager>("GameManager").isInputLocked = false;
+		Run("click Canvas OnClickUpgrades", "wait 1", "click UpgradesCanvas OnClickAndLoadResources", "wait 1", "click TutorialCanvas_FirstPot(Clone) onClick");
 		GameObject inventory = Find<ResourceCanvas>("Canvas").inventoryMenu;
 		Run("key I", "frames 1");
 		Assert.True(inventory.activeSelf);

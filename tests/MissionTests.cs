@@ -52,6 +52,8 @@ public class MissionTests : GameTest
 		Engine.LoadScene("MissionSelection");
 		Run("frames 1");
 		Assert.Equal(-500f, GameObject.Find("Map").transform.position.x);
+		Run("click Scrollbar value 0.9", "click Scrollbar barMoved");
+		Assert.Equal(-2250f, GameObject.Find("Map").transform.position.x);
 		Assert.Equal("GrandChase", GameObject.FindWithTag("GrandChase").GetComponent<SpriteRenderer>().sprite.name);
 		ClickMission("GrandChase");
 		Assert.Equal("MissionComics", Scene);

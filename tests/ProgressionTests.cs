@@ -90,7 +90,7 @@ public class ProgressionTests : GameTest
 	}
 
 	static GameObject Shown(string step) { return GameObject.Find("TutorialCanvas_" + step + "(Clone)"); }
-	static void ToResourcesAgain() { Run("click Canvas OnClickWardrobe", "wait 1", "click WardrobeCanvas OnClickAndLoadResources", "wait 1"); }
+	static void ToResourcesAgain() { Run("click Canvas OnClickUpgrades", "wait 1", "click UpgradesCanvas OnClickAndLoadResources", "wait 1"); }
 
 	[Fact]
 	public void TutorialsPlayOnceEachInTheirOrder()

@@ -88,8 +88,8 @@ public class UpgradeTests : GameTest
 		Gm.battleUpgrades.Add(UD.BattleUpgradeMapping["Attack_9"]);
 		Gm.battleUpgrades.Add(UD.BattleUpgradeMapping["Defense_8"]);     // maxed
 		Gm.resourceUpgrades.Add(UD.ResourceUpgradeMapping["boombox_1"]); // not maxed
+		P.souls = 60000; P.soulsMax = 100000; P.xpLevel = 55;
 		Run("click Canvas OnClickUpgrades", "wait 1");
-		P.souls = 60000; P.xpLevel = 55;
 		Run("click Attack buy", "wait 1");
 		Assert.Equal("Complete", Tile("Attack", "costText"));
 		Assert.Equal("10/10", Tile("Attack", "amountOwnedText"));
@@ -105,7 +105,7 @@ public class UpgradeTests : GameTest
 	[Fact]
 	public void OwnedUpgradesComeBackFromTheSaveByNameAndLevel()
 	{
-		EnterUpgrades(1000, 1);
+		EnterUpgrades(1000, 3);
 		Run("click Attack buy", "wait 0.1", "click Attack buy", "quit");
 		Restart();
 		Assert.Same(UD.BattleUpgradeMapping["Attack_2"], Assert.Single(Gm.battleUpgrades));

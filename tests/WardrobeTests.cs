@@ -6,11 +6,12 @@ using Xunit;
 public class WardrobeTests : GameTest
 {
 
-	static void OpenWardrobe() { Run("click Canvas OnClickWardrobe", "wait 1"); Assert.Equal("Wardrobe", Scene); }
+	static void OpenWardrobe() { Run("click WardrobeButton onClick", "wait 1"); Assert.Equal("Wardrobe", Scene); }
 
 	[Fact]
 	public void ClearingFightClubTwiceUnlocksAnOutfitThatIsWornAndKeptAcrossASave()
 	{
+		P.xpLevel = Gm.wardrobeUnlockLevel;
 		EnterResources();
 		Run("click GameManager checkMapCount FightClub");
 		Assert.DoesNotContain(Gm.wardrobeItems, w => w.ID == 39);
@@ -46,6 +47,7 @@ public class WardrobeTests : GameTest
 	[Fact]
 	public void AnOutfitIsAddedOnceAndTheHeadModulePagesWithinTheOwnedOnes()
 	{
+		P.xpLevel = Gm.wardrobeUnlockLevel;
 		EnterResources();
 		// Kill 20 and on of enemy 1 grant outfit 130 every time; the first kill of enemy 3 grants 132.
 		Gm.checkKillCount(1, 20);
@@ -86,9 +88,10 @@ public class WardrobeTests : GameTest
 		Assert.False(button.wardrobeExlamationImg.enabled);
 		Assert.Null(GameObject.Find("NewOutfitCanvas(Clone)"));
 
+		Run("click WardrobeButton onClick");
+		Assert.Equal("Resources", Scene);
 		P.xpLevel = Gm.wardrobeUnlockLevel;
-		OpenWardrobe();
-		Run("click WardrobeCanvas OnClickAndLoadResources", "wait 1");
+		Run("click Canvas OnClickUpgrades", "wait 1", "click UpgradesCanvas OnClickAndLoadResources", "wait 1");
 		button = Find<WardrobeButton>("WardrobeButton");
 		Assert.True(button.GetComponent<Button>().enabled);
 		Assert.True(button.wardrobeExlamationImg.enabled);

@@ -13,12 +13,14 @@ public static partial class GameHost
 		canvas.AddComponent<ClickManager_BlackMarket>();
 	}
 
-	/// <summary>The hub's Black Market and Boss Raids buttons (ResourceCanvas holds both objects).</summary>
-	static void MarketAndRaidButtons(ResourceCanvas rc)
+	/// <summary>The hub's Black Market and Boss Raids buttons (ResourceCanvas holds both objects); their handlers sit on the canvas.</summary>
+	static void MarketAndRaidButtons(ResourceCanvas rc, ClickManager_Resources cmr)
 	{
-		rc.blackMarketButton.AddComponent<Image>();
-		rc.blackMarketButton.AddComponent<Button>();
+		Pressable(rc.blackMarketButton, cmr.OnClickBlackMarket);
 		Add<NewBlackMarketButton>(rc.blackMarketButton);
-		Add<NewBossRaidButton>(rc.bossRaidButton);
+		Pressable(rc.bossRaidButton, cmr.OnClickBossRaids);
+		NewBossRaidButton raids = rc.bossRaidButton.AddComponent<NewBossRaidButton>();
+		raids.btnImage = rc.bossRaidButton.GetComponent<Image>();
+		Wire(raids);
 	}
 }

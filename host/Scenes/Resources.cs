@@ -68,8 +68,8 @@ public static partial class GameHost
 		rc.cg = canvas.GetComponent<CanvasGroup>();
 		SettingsObjects(rc, canvas);
 		Apply(rc); Wire(rc);
-		MarketAndRaidButtons(rc);
 		ClickManager_Resources cmr = canvas.AddComponent<ClickManager_Resources>();
+		MarketAndRaidButtons(rc, cmr);
 		cmr.inventoryMenu = inventoryMenu;
 		cmr.equipmentMenu = equipmentMenu;
 
@@ -107,7 +107,7 @@ public static partial class GameHost
 			Keys(f.skeletonAnimation, Numbered("1_attack", 4).Append("2_attack1"), "OnHit", "OnComplete");
 			typeof(SoulFighters).GetField("fighter" + i).SetValue(fighters, f);
 		}
-		WardrobeHubButton(canvas);
+		WardrobeHubButton(canvas, cmr);
 		UpgradesResources(canvas);
 	}
 

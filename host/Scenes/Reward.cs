@@ -33,7 +33,9 @@ public static partial class GameHost
 		Add<SceneLoader>(loot);
 		LootCanvas lc = Add<LootCanvas>(loot);
 		Add<LootMenu>(Tagged("LootBody", loot));
-		Add<ReplayDisable>(Obj("ReplayButton", null, loot));
+		GameObject replay = Obj("ReplayButton", null, loot);
+		Pressable(replay, lc.OnReplayBattle);
+		Add<ReplayDisable>(replay);
 		Add<TakeAllReposition>(Obj("TakeAllButton", null, loot));
 		Add<ClickManager_Reward>(loot).lootCanvas = lc;
 	}

@@ -32,11 +32,10 @@ public static partial class GameHost
 	}
 
 	/// <summary>The hub's Wardrobe button (locked below the unlock level, "!" while an outfit is new).</summary>
-	static void WardrobeHubButton(GameObject canvas)
+	static void WardrobeHubButton(GameObject canvas, ClickManager_Resources cmr)
 	{
 		GameObject button = Obj("WardrobeButton", null, canvas);
-		button.AddComponent<Image>();
-		button.AddComponent<Button>();
+		Pressable(button, cmr.OnClickWardrobe);
 		Add<WardrobeButton>(button);
 	}
 }

@@ -25,7 +25,10 @@ namespace UnityEngine.UI
 		public bool interactable = true;
 	}
 
-	public class Button : Selectable { }
+	public class Button : Selectable
+	{
+		public Events.UnityEvent onClick = new Events.UnityEvent();
+	}
 
 	public class Slider : Selectable
 	{
