@@ -34,11 +34,7 @@ namespace Steamworks
 namespace AssetBundles
 {
 	/// <summary>An empty bundle: it holds no files.</summary>
-	public class LoadedAssetBundle
-	{
-		public readonly string name;
-		public LoadedAssetBundle(string name) { this.name = name; }
-	}
+	public class LoadedAssetBundle { }
 
 	public static class AssetBundleInitialization
 	{
@@ -83,7 +79,7 @@ namespace AssetBundles
 	{
 		static readonly Dictionary<string, LoadedAssetBundle> loaded = new Dictionary<string, LoadedAssetBundle>();
 		public static void Reset() { loaded.Clear(); }
-		public static void LoadAssetBundle(string name) { loaded[name] = new LoadedAssetBundle(name); }
+		public static void LoadAssetBundle(string name) { loaded[name] = new LoadedAssetBundle(); }
 		public static LoadedAssetBundle GetLoadedAssetBundle(string name, out string error)
 		{
 			error = null;
@@ -142,18 +138,17 @@ namespace Ralleno.Framework20
 
 	public static class Profiles
 	{
-		public class Profile { public int index; }
+		public class Profile { }
 		public static readonly List<Profile> ActiveProfiles = new List<Profile> { new Profile() };
 	}
 
-	/// <summary>Controller axes and buttons that the host sets for the next frame.</summary>
+	/// <summary>Controller buttons set down from outside; nothing moves a stick or releases a button here.</summary>
 	public static class UserInput
 	{
-		public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
-		public static readonly HashSet<string> Down = new HashSet<string>(), Up = new HashSet<string>();
-		public static float GetAxis(Profiles.Profile profile, string id) { return Axes.TryGetValue(id, out float v) ? v : 0f; }
+		public static readonly HashSet<string> Down = new HashSet<string>();
+		public static float GetAxis(Profiles.Profile profile, string id) { return 0f; }
 		public static bool GetButtonDown(Profiles.Profile profile, string id) { return Down.Contains(id); }
-		public static bool GetButtonUp(Profiles.Profile profile, string id) { return Up.Contains(id); }
+		public static bool GetButtonUp(Profiles.Profile profile, string id) { return false; }
 	}
 
 	public static class ModuleController
@@ -164,10 +159,7 @@ namespace Ralleno.Framework20
 
 namespace Kittehface.Framework20
 {
-	public class AchievementData
-	{
-		public string id;
-	}
+	public class AchievementData { }
 }
 
 /// <summary>The port's platform save slot (global name in the platform framework); the desktop build keeps none.</summary>

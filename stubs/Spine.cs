@@ -24,23 +24,18 @@ namespace Spine
 
 	public class BoneData
 	{
-		public string name;
-		public float rotation, x, y, scaleX = 1, scaleY = 1;
-		public BoneData(string name) { this.name = name; }
+		public float rotation, scaleX = 1, scaleY = 1;
+		public BoneData(string name) { }
 	}
 
 	public class Bone
 	{
 		public BoneData data;
-		public float rotation, x, y, scaleX, scaleY;
-		public Bone(BoneData data) { this.data = data; SetToSetupPose(); }
-		public void SetToSetupPose() { rotation = data.rotation; x = data.x; y = data.y; scaleX = data.scaleX; scaleY = data.scaleY; }
+		public float rotation, scaleX, scaleY;
+		public Bone(BoneData data) { this.data = data; rotation = data.rotation; scaleX = data.scaleX; scaleY = data.scaleY; }
 	}
 
-	public class Slot
-	{
-		public string name, attachmentName;
-	}
+	public class Slot { }
 
 	public class EventData
 	{
@@ -70,8 +65,8 @@ namespace Spine
 		public float GetCurvePercent(int frameIndex, float percent) { return percent; }
 	}
 
-	/// <summary>Frames are (time, x, y) triples; the bone moves from its setup position by the keyed amount.</summary>
-	public class TranslateTimeline : CurveTimeline
+	/// <summary>Frames are (time, x, y) triples; the subclasses apply them.</summary>
+	public abstract class TranslateTimeline : CurveTimeline
 	{
 		public int boneIndex;
 		public float[] frames;
@@ -80,23 +75,6 @@ namespace Spine
 		{
 			frameIndex *= 3;
 			frames[frameIndex] = time; frames[frameIndex + 1] = x; frames[frameIndex + 2] = y;
-		}
-		public override void Apply(Skeleton skeleton, float lastTime, float time, ExposedList<Event> firedEvents, float alpha)
-		{
-			if (time < frames[0]) return;
-			Bone bone = skeleton.bones.Items[boneIndex];
-			if (time >= frames[frames.Length - 3])
-			{
-				bone.x += (bone.data.x + frames[frames.Length - 2] - bone.x) * alpha;
-				bone.y += (bone.data.y + frames[frames.Length - 1] - bone.y) * alpha;
-				return;
-			}
-			int frameIndex = Animation.binarySearch(frames, time, 3);
-			float lastX = frames[frameIndex - 2], lastY = frames[frameIndex - 1], frameTime = frames[frameIndex];
-			float percent = 1 - (time - frameTime) / (frames[frameIndex - 3] - frameTime);
-			percent = GetCurvePercent(frameIndex / 3 - 1, percent < 0 ? 0 : (percent > 1 ? 1 : percent));
-			bone.x += (bone.data.x + lastX + (frames[frameIndex + 1] - lastX) * percent - bone.x) * alpha;
-			bone.y += (bone.data.y + lastY + (frames[frameIndex + 2] - lastY) * percent - bone.y) * alpha;
 		}
 	}
 
@@ -155,11 +133,10 @@ namespace Spine
 		public readonly List<Animation> animations = new List<Animation>();
 		public readonly List<BoneData> bones = new List<BoneData>();
 		/// <summary>A blank placeholder makes a one-second animation with no keys for any name it is asked for.</summary>
-		public bool placeholder = true;
 		public Animation FindAnimation(string name)
 		{
 			Animation a = animations.FirstOrDefault(x => x.name == name);
-			if (a == null && placeholder && !string.IsNullOrEmpty(name)) { a = new Animation(name, 1f); animations.Add(a); }
+			if (a == null && !string.IsNullOrEmpty(name)) { a = new Animation(name, 1f); animations.Add(a); }
 			return a;
 		}
 		public Animation Declare(string name, float duration)
@@ -177,7 +154,6 @@ namespace Spine
 		public ExposedList<Bone> bones = new ExposedList<Bone>();
 		public string skinName;
 		public readonly Dictionary<string, string> attachments = new Dictionary<string, string>();
-		public float time;
 		public Skeleton(SkeletonData data)
 		{
 			Data = data;
@@ -185,7 +161,7 @@ namespace Spine
 		}
 		public void SetSkin(string name) { skinName = name; }
 		public void SetAttachment(string slotName, string attachmentName) { attachments[slotName] = attachmentName; }
-		public void Update(float delta) { time += delta; }
+		public void Update(float delta) { }
 		public void UpdateWorldTransform() { }
 	}
 
@@ -205,10 +181,8 @@ namespace Spine
 	{
 		public delegate void StartEndDelegate(AnimationState state, int trackIndex);
 		public delegate void EventDelegate(AnimationState state, int trackIndex, Event e);
-		public delegate void CompleteDelegate(AnimationState state, int trackIndex, int loopCount);
-		public event StartEndDelegate Start, End;
+		public event StartEndDelegate End;
 		public event EventDelegate Event;
-		public event CompleteDelegate Complete;
 
 		readonly SkeletonData data;
 		readonly Dictionary<int, TrackEntry> tracks = new Dictionary<int, TrackEntry>();
@@ -241,7 +215,7 @@ namespace Spine
 			return entry;
 		}
 
-		public void ClearTrack(int trackIndex)
+		internal void ClearTrack(int trackIndex)
 		{
 			TrackEntry current = GetCurrent(trackIndex);
 			if (current == null) return;
@@ -253,11 +227,10 @@ namespace Spine
 		{
 			if (GetCurrent(trackIndex) != null) End?.Invoke(this, trackIndex);
 			tracks[trackIndex] = entry;
-			Start?.Invoke(this, trackIndex);
 		}
 
 		/// <summary>Moves every track on by delta seconds: queued entries start after their delay,
-		/// keyed events fire, Complete is raised at the end of each loop.</summary>
+		/// keyed events fire.</summary>
 		public void Update(float delta)
 		{
 			foreach (int trackIndex in tracks.Keys.ToList())
@@ -289,11 +262,6 @@ namespace Spine
 					else if (e.Time > from && e.Time <= to) fired.Add((e.Time, e));
 				}
 				foreach (var f in fired.OrderBy(f => f.at)) Event?.Invoke(this, trackIndex, f.e);
-				if (d > 0)
-				{
-					int before = (int)Math.Floor(Math.Max(0, from) / d), after = (int)Math.Floor(to / d);
-					if (after > before && (current.Loop || before == 0)) Complete?.Invoke(this, trackIndex, after);
-				}
 			}
 		}
 	}
@@ -327,7 +295,6 @@ public class SkeletonRenderer : MonoBehaviour
 public class SkeletonAnimation : SkeletonRenderer
 {
 	public bool loop;
-	public float timeScale = 1f;
 	Spine.AnimationState stateValue;
 	public Spine.AnimationState state { get { return stateValue ?? (stateValue = new Spine.AnimationState(Data)); } }
 
@@ -343,14 +310,10 @@ public class SkeletonAnimation : SkeletonRenderer
 		}
 	}
 
-	void Update() { state.Update(Time.deltaTime * timeScale); skeleton.Update(Time.deltaTime * timeScale); }
+	void Update() { state.Update(Time.deltaTime); }
 }
 
-public class SpriteAttacher : MonoBehaviour
-{
-	public string slot;
-	public bool attachOnStart = true;
-}
+public class SpriteAttacher : MonoBehaviour { }
 
 [AttributeUsage(AttributeTargets.Field)]
 public class SpineAnimation : Attribute

@@ -38,10 +38,8 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		public readonly List<string> triggers = new List<string>();
-		public string state;
-		public void SetTrigger(string name) { triggers.Add(name); }
-		public void CrossFade(string name, float duration) { state = name; }
+		public void SetTrigger(string name) { }
+		public void CrossFade(string name, float duration) { }
 	}
 
 	public class Renderer : Component
@@ -53,15 +51,13 @@ namespace UnityEngine
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
 	}
 	public class MeshRenderer : Renderer { }
 
 	public class ParticleSystem : Component
 	{
-		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		public void Play() { }
+		public void Stop() { }
 	}
 
 	/// <summary>A plain body: forces change its velocity, gravity pulls it, it stops on the first collider it meets.</summary>
@@ -100,7 +96,6 @@ namespace UnityEngine
 	public class Collision
 	{
 		public Collider collider;
-		public GameObject gameObject { get { return collider.gameObject; } }
 	}
 
 	public struct Ray
@@ -113,8 +108,6 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public Vector3 point;
-		public float distance;
-		public Transform transform { get { return collider.transform; } }
 	}
 
 	public static class Physics
@@ -138,10 +131,9 @@ namespace UnityEngine
 			hit = default(RaycastHit);
 			Collider best = Colliders().Where(c => c.Contains(ray.origin)).OrderBy(c => c.Front).FirstOrDefault();
 			if (best == null) return false;
-			hit = new RaycastHit { collider = best, point = new Vector3(ray.origin.x, ray.origin.y, best.Front), distance = best.Front - ray.origin.z };
+			hit = new RaycastHit { collider = best, point = new Vector3(ray.origin.x, ray.origin.y, best.Front) };
 			return true;
 		}
-		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask) { return Raycast(ray, out hit, maxDistance); }
 
 		/// <summary>Moves the free bodies one frame and sends OnCollisionEnter on their first contact.</summary>
 		internal static void SendCollisions()

@@ -92,7 +92,7 @@ namespace UnityEngine
 			}
 		}
 		static void Set(string key, object v) { Values[key] = JsonSerializer.SerializeToElement(v); Save(); }
-		public static void Save() { File.WriteAllText(FilePath, JsonSerializer.Serialize(Values)); }
+		static void Save() { File.WriteAllText(FilePath, JsonSerializer.Serialize(Values)); }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteAll() { Values.Clear(); Save(); }
 		public static void SetInt(string key, int v) { Set(key, v); }
@@ -140,10 +140,9 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int width = 1280, height = 720;
-		public static bool fullScreen;
 		public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
 		public static Resolution[] resolutions { get { return new[] { currentResolution }; } }
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+		public static void SetResolution(int w, int h, bool full) { width = w; height = h; }
 		public static void SetResolution(int w, int h, bool full, int refreshRate) { SetResolution(w, h, full); }
 	}
 
@@ -194,7 +193,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 		public static bool GetKeyDown(string name) { return down.Contains(ParseKey(name)); }
-		public static bool GetKeyUp(string name) { return up.Contains(ParseKey(name)); }
 		public static bool GetMouseButtonDown(int button) { return mouseDown.Contains(button); }
 		public static bool GetMouseButtonUp(int button) { return mouseUp.Contains(button); }
 		public static bool anyKeyDown { get { return down.Count > 0 || mouseDown.Count > 0; } }
@@ -273,17 +271,6 @@ namespace UnityEngine
 	}
 	public class WaitForEndOfFrame : YieldInstruction { }
 	public class WaitForFixedUpdate : YieldInstruction { }
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get; set; }
-	}
-	public abstract class CustomYieldInstruction : IEnumerator
-	{
-		public abstract bool keepWaiting { get; }
-		public object Current { get { return null; } }
-		public bool MoveNext() { return keepWaiting; }
-		public void Reset() { }
-	}
 
 	public static class GUI
 	{

@@ -182,10 +182,10 @@ namespace UnityEngine
 				if (c.done) return;
 				if (!more) { c.stack.Pop(); continue; }
 				object y = top.Current;
-				if (y is IEnumerator nested && !(y is CustomYieldInstruction)) { c.stack.Push(nested); continue; }
+				if (y is IEnumerator nested) { c.stack.Push(nested); continue; }
 				c.waitingOn = y ?? (object)frameCount;
 				if (y is WaitForSeconds w) c.resumeAt = Time.time + w.seconds;
-				else if (!(y is Coroutine || y is YieldInstruction || y is CustomYieldInstruction)) c.waitingOn = frameCount;
+				else if (!(y is Coroutine || y is YieldInstruction)) c.waitingOn = frameCount;
 				return;
 			}
 			c.done = true;
@@ -200,8 +200,6 @@ namespace UnityEngine
 				case WaitForFixedUpdate _: return phase == "fixed";
 				case WaitForSeconds _: return phase == "update" && Time.time >= c.resumeAt;
 				case Coroutine inner: return phase == "update" && inner.done;
-				case CustomYieldInstruction y: return phase == "update" && !y.keepWaiting;
-				case AsyncOperation op: return phase == "update" && op.isDone;
 				case int frame: return phase == "update" && frame < frameCount;
 				default: return phase == "update";
 			}
@@ -390,7 +388,7 @@ namespace UnityEngine
 				if (go.activeInHierarchy)
 					foreach (MonoBehaviour mb in Behaviours(go))
 						if (mb.awoken && mb.enabled) Send(mb, "OnLevelWasLoaded", index);
-			SceneManagement.SceneManager.RaiseLoaded(name, index);
+			SceneManagement.SceneManager.RaiseLoaded(name);
 		}
 
 		// ---------- the frame ----------

@@ -40,13 +40,6 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original) { return Engine.Clone(original); }
 		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			Object o = Engine.Clone(original);
-			GameObject go = o as GameObject ?? (o as Component)?.gameObject;
-			if (go) { go.transform.position = position; go.transform.rotation = rotation; }
-			return o;
-		}
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
@@ -78,7 +71,6 @@ namespace UnityEngine
 			if (!asset) Engine.Register(this);
 		}
 
-		public GameObject gameObject { get { return this; } }
 		public Transform transform { get { return (Transform)components[0]; } }
 		public bool activeSelf { get { return activeSelfValue; } }
 		public bool activeInHierarchy
@@ -121,11 +113,6 @@ namespace UnityEngine
 			foreach (Component c in components) if (c.Alive && type.IsInstanceOfType(c)) return c;
 			return null;
 		}
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components) if (c.Alive && c.GetType().Name == type) return c;
-			return null;
-		}
 		public T[] GetComponents<T>() { return components.Where(c => c.Alive).OfType<T>().ToArray(); }
 		public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
@@ -164,12 +151,9 @@ namespace UnityEngine
 		internal GameObject gameObjectRef;
 		public GameObject gameObject { get { return gameObjectRef; } }
 		public Transform transform { get { return gameObjectRef.transform; } }
-		public string tag { get { return gameObjectRef.tag; } set { gameObjectRef.tag = value; } }
 		public override string name { get { return gameObjectRef != null ? gameObjectRef.name : base.name; } set { if (gameObjectRef != null) gameObjectRef.name = value; else base.name = value; } }
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
@@ -216,8 +200,6 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
 		}
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, c => c.methodName == methodName); }
-		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.stack.Contains(routine)); }
 		public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
 		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
 		public static void print(object message) { Debug.Log(message); }
@@ -239,8 +221,6 @@ namespace UnityEngine
 			get { return parentRef == null ? localPosition : parentRef.position + localPosition; }
 			set { localPosition = parentRef == null ? value : value - parentRef.position; }
 		}
-		public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
-		public Vector3 eulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 lossyScale { get { return parentRef == null ? localScale : Vector3.Scale(parentRef.lossyScale, localScale); } }
 
 		public void SetParent(Transform p) { SetParent(p, true); }
@@ -269,7 +249,7 @@ namespace UnityEngine
 			return t;
 		}
 		public void Translate(Vector3 v) { localPosition += v; }
-		public void Rotate(Vector3 euler) { localRotation = Quaternion.Euler(localRotation.eulerAngles + euler); }
+		public void Rotate(Vector3 euler) { localRotation.eulerAngles += euler; }
 	}
 
 	public class RectTransform : Transform

@@ -9,16 +9,14 @@ namespace UnityEngine.SceneManagement
 	public struct Scene
 	{
 		public string name { get; internal set; }
-		public int buildIndex { get; internal set; }
 	}
 
 	public static class SceneManager
 	{
 		public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
-		public static Scene GetActiveScene() { return new Scene { name = Application.loadedLevelNameValue, buildIndex = Engine.BuildList.IndexOf(Application.loadedLevelNameValue) }; }
+		public static Scene GetActiveScene() { return new Scene { name = Application.loadedLevelNameValue }; }
 		public static void LoadScene(string name) { Engine.RequestScene(name); }
-		public static void LoadScene(int index) { Engine.RequestScene(Engine.BuildList[index]); }
-		internal static void RaiseLoaded(string name, int index) { sceneLoaded?.Invoke(new Scene { name = name, buildIndex = index }, LoadSceneMode.Single); }
+		internal static void RaiseLoaded(string name) { sceneLoaded?.Invoke(new Scene { name = name }, LoadSceneMode.Single); }
 		internal static void Reset() { sceneLoaded = null; }
 	}
 }

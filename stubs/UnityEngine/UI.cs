@@ -36,15 +36,11 @@ namespace UnityEngine.UI
 	{
 		public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
 		public float value;
-		public float size;
 		public int numberOfSteps;
 		public Direction direction;
 	}
 
-	public class ScrollRect : Behaviour
-	{
-		public float verticalNormalizedPosition;
-	}
+	public class ScrollRect : Behaviour { }
 
 	public class InputField : Selectable
 	{
@@ -54,10 +50,7 @@ namespace UnityEngine.UI
 
 namespace UnityEngine
 {
-	public class Canvas : Behaviour
-	{
-		public int sortingOrder;
-	}
+	public class Canvas : Behaviour { }
 
 	public class CanvasGroup : Behaviour
 	{
