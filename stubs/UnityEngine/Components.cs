@@ -114,6 +114,7 @@ namespace UnityEngine
 	{
 		static readonly HashSet<(int, int)> ignored = new HashSet<(int, int)>();
 		static readonly HashSet<Rigidbody> landed = new HashSet<Rigidbody>();
+		internal static void Reset() { ignored.Clear(); landed.Clear(); }
 
 		public static void IgnoreLayerCollision(int a, int b, bool ignore = true)
 		{

@@ -40,7 +40,7 @@ namespace UnityEngine
 			objects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear();
 			sceneBuilders.Clear(); assets.Clear(); Exceptions.Clear();
 			pendingScene = null; pendingWake = null; QuitRequested = false; Building = false;
-			Time.Reset(); Input.Clear();
+			Time.Reset(); Input.Clear(); Physics.Reset();
 			SceneManagement.SceneManager.Reset();
 			Application.loadedLevelNameValue = "";
 		}
