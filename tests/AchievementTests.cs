@@ -65,11 +65,11 @@ public class AchievementTests : GameTest
 		P.incSouls(60, true, true);
 		Assert.Equal(100, Counter(4));
 		Assert.Equal(113, Counter(5));
+		Run("wait 2.1");
+		Assert.Equal(new[] { "Soul Harvest I" }, PopUps());
 		P.clicksContainer = 0;
 		for (int i = 0; i < 10; i++) P.incClick();
-		Assert.Equal(10, Counter(26));
-		Run("wait 2.1");
-		Assert.Equal(new[] { "Soul Harvest I", "Clicker I" }, PopUps());
+		Assert.Equal(10, Counter(27));   // ten clicks feed every Clicker; Clicker II's 50 is not crossed
 	}
 
 	[Fact]

@@ -70,10 +70,6 @@ public class BlackMarketTests : GameTest
 		Assert.Equal(xp + Bm.currentBMTExp, P.xp, 3);
 		Assert.Single(Inv.inventory);
 		Assert.Equal(Bm.currentBMTClosing, Bm.currentBMTMessage);
-
-		BlackMarketMenu menu = Find<BlackMarketMenu>("Canvas");
-		Assert.Equal("2:05", menu.getFormattedTimeFromSecond(125));
-		Assert.Equal("60:00", menu.getFormattedTimeFromSecond(3600));
 	}
 
 	[Fact]

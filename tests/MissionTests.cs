@@ -35,6 +35,13 @@ public class MissionTests : GameTest
 		Engine.LoadScene("MissionSelection");
 		ClickMission("FightClub");
 		Assert.Equal("Battle", Scene);
+
+		// Shown again once the battle is on, a panel already seen is not marked twice.
+		Run("wait 1.5");
+		Engine.LoadScene("MissionComics");
+		ClickThroughComic();
+		Assert.Equal(1, Gm.messageSeen.Count(m => m == "Comic1"));
+		Assert.Equal("Battle", Scene);
 	}
 
 	[Fact]
@@ -56,16 +63,5 @@ public class MissionTests : GameTest
 		ClickMission("GrandChase");
 		Assert.Equal("MissionComics", Scene);
 		Assert.True(GameObject.Find("Comic2").activeSelf);
-	}
-
-	[Fact]
-	public void AStoryPanelAlreadySeenIsNotMarkedTwice()
-	{
-		Gm.currentMission = "StreetRiot";
-		Gm.messageSeen.Add("Comic3");
-		Engine.LoadScene("MissionComics");
-		ClickThroughComic();
-		Assert.Equal(1, Gm.messageSeen.Count(m => m == "Comic3"));
-		Assert.Equal("Battle", Scene);
 	}
 }

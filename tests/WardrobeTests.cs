@@ -92,8 +92,7 @@ public class WardrobeTests : GameTest
 		button = Find<WardrobeButton>("WardrobeButton");
 		Assert.True(button.GetComponent<Button>().enabled);
 		Assert.True(button.wardrobeExlamationImg.enabled);
-		Gm.checkMapCount("FightClub");
-		Gm.checkMapCount("FightClub");
+		Gm.checkItemCount(95, 15);
 		Assert.Single(Engine.Live(), o => o.name == "NewOutfitCanvas(Clone)");
 		NoExceptions();
 	}
