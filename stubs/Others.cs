@@ -26,7 +26,7 @@ namespace Steamworks
 	public static class SteamUserStats
 	{
 		public static readonly HashSet<string> Unlocked = new HashSet<string>();
-		public static bool SetAchievement(string name) { Unlocked.Add(name); return true; }
+		public static bool SetAchievement(string name) { Unlocked.Add(name); Debug.Log("Steam achievement " + name); return true; }
 		public static bool StoreStats() { return true; }
 	}
 }

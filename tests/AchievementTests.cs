@@ -27,6 +27,8 @@ public class AchievementTests : GameTest
 		Assert.Equal(10, Counter(26));
 		Assert.Equal(new[] { "Clicker I" }, PopUps());
 		Assert.Equal(1, Counter(22));   // each pop-up counts toward the meta achievements
+		Run("wait 5");
+		Assert.Empty(PopUps());   // the pop-up passes
 		NoExceptions();
 	}
 

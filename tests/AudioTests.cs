@@ -71,6 +71,8 @@ public class AudioTests : GameTest
 		Assert.Equal("Resources", Scene);
 		AudioSource[] music = BackgroundAudio.Instance.audioSrc;
 		Assert.Contains(music, a => a.isPlaying && (a.clip.name == "Resources1" || a.clip.name == "Resources2"));
+		Run("wait 140");   // a track has ended and the next one plays alone
+		Assert.Single(music, a => a.isPlaying);
 
 		Find<GameManager>("GameManager").currentMission = "StreetRiot";
 		Application.LoadLevel("Battle");

@@ -35,6 +35,10 @@ public class RewardTests : GameTest
 		Run("frames 1");
 		Assert.Equal(new[] { 0 }, Inv.inventory.Select(i => i.ID));
 		Assert.Equal(new[] { 67 }, Rows.Select(r => r.ID));
+		Run("click LootItem(Clone) pointerEnter", "wait 0.5");   // a junk row's tooltip: the junk panel alone
+		string tip = GameHost.Screen();
+		Assert.Contains("junkName: " + Find<ItemDatabase>("Item Database").items[67].name, tip);
+		Assert.DoesNotContain("equip", tip);
 
 		Run("click LootCanvas takeAll", "frames 1");
 		Assert.Equal(new[] { 0, 67, 67 }, Inv.inventory.Select(i => i.ID));

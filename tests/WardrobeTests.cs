@@ -31,14 +31,14 @@ public class WardrobeTests : GameTest
 		Assert.Equal("", body.newText.text);
 
 		Run("click WardrobeCanvas OnClickAndLoadResources", "wait 1", "frames 1");
-		Assert.Equal("104/104", Find<Text>("HPText").text);
+		Assert.Equal("104/104", P.HPText.text);
 		Run("quit");
 		Restart();
 		EnterResources();
 		Assert.Equal(39, Gm.wardrobeBody);
 		PlayerAnimationController pac = P.GetComponent<PlayerAnimationController>();
 		Assert.Equal("Striped Sweater", pac.skeletonAnimation.skeleton.skinName);
-		Assert.Equal("104/104", Find<Text>("HPText").text);
+		Assert.Equal("104/104", P.HPText.text);
 		pac.setReflection(true);
 		Assert.Equal("Striped Sweater", pac.reflection.GetComponent<ChickenReflection>().sa.skeleton.skinName);
 		NoExceptions();

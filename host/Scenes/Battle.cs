@@ -106,11 +106,13 @@ public static partial class GameHost
 				return go;
 			});
 		Prefab<TextOnSpotScript>("Prefabs/TextOnSpot*");
+		Prefab<Destroy>("Prefabs/HitEffect").GetComponent<Destroy>().destroyTimer = 1f;
 		Engine.Prefab("Prefabs/WaveTextCanvas", () =>
 		{
 			GameObject go = Obj("WaveTextCanvas");
 			Obj("WaveText", null, go).AddComponent<Text>();
 			Obj("WaveNumber", null, go).AddComponent<Text>();
+			Add<Destroy>(go).destroyTimer = 3f;
 			return go;
 		});
 		Engine.Prefab("Prefabs/Inventory/SoulDropCharacterLayer", () =>
@@ -127,6 +129,7 @@ public static partial class GameHost
 			GameObject drop = Obj("ItemDrop", null, go);
 			drop.AddComponent<Animator>();
 			Add<ItemDropCanvas>(drop);
+			Add<Destroy>(go).destroyTimer = 4f;
 			return go;
 		});
 	}

@@ -52,10 +52,11 @@ public static partial class GameHost
 		Obj("PlayerHP", "PlayerHP", player);
 		Obj("PlayerBase", "PlayerBase", player).AddComponent<SpriteAttacher>();
 		Player p = Add<Player>(player);
-		// The player's HUD (bars, level, souls, wave) is drawn by its canvas.
-		foreach (Component ui in new Component[] { p.levelText, p.HPText, p.soulsText, p.SoulsText, p.lifebarImage, p.xpbarImage,
+		// The player's HUD (bars, level, souls, wave) is drawn by its canvas; the HP text sits on its bar.
+		foreach (Component ui in new Component[] { p.levelText, p.soulsText, p.SoulsText, p.lifebarImage, p.xpbarImage,
 			p.hpBar.transform, p.xpBar.transform, p.playerLevel.transform, p.SoulIcon.transform, p.WaveDisplay.transform, p.Hp.transform })
 			ui.transform.SetParent(playerCanvas.transform, false);
+		p.HPText.transform.SetParent(p.hpBar.transform, false);
 		PlayerAnimationController pac = Add<PlayerAnimationController>(player);
 		// The death clip of each stance (an item with no equipment type leaves the stance empty) and
 		// the egg's end on "OnComplete", which takes the fallen player to Reward.

@@ -81,13 +81,7 @@ public static partial class GameHost
 		cmr.chest = chest;
 		Wire(cmr);
 		Add<Chest>(Tagged("ChestCanvas", canvas));
-		ToolTip_Canvas tips = Add<ToolTip_Canvas>(Tagged("ToolTipCanvas", canvas));
-		// Each panel's texts and images sit on it, so a hidden panel hides them.
-		foreach (System.Reflection.FieldInfo f in typeof(ToolTip_Canvas).GetFields())
-			if (f.GetValue(tips) is Component c && (f.Name.StartsWith("junk") || f.Name.StartsWith("equip")))
-				c.transform.SetParent((f.Name.StartsWith("junk") ? tips.toolTipJunk : tips.toolTipEquip).transform, false);
-		Add<UI_FollowMouse>(tips.toolTipJunk);
-		Add<UI_FollowMouse>(tips.toolTipEquip);
+		ToolTip_Canvas tips = ToolTips(canvas);
 		tips.toolTipJunk.AddComponent<TTJunk>().tt = tips.toolTipJunk;
 		tips.toolTipEquip.AddComponent<TTEquip>().tt = tips.toolTipEquip;
 
@@ -109,6 +103,19 @@ public static partial class GameHost
 		}
 		WardrobeHubButton(canvas, cmr);
 		UpgradesResources(canvas);
+	}
+
+	/// <summary>The item tooltips, a junk panel and an equipment panel that follow the mouse.</summary>
+	static ToolTip_Canvas ToolTips(GameObject canvas)
+	{
+		ToolTip_Canvas tips = Add<ToolTip_Canvas>(Tagged("ToolTipCanvas", canvas));
+		// Each panel's texts and images sit on it, so a hidden panel hides them.
+		foreach (System.Reflection.FieldInfo f in typeof(ToolTip_Canvas).GetFields())
+			if (f.GetValue(tips) is Component c && (f.Name.StartsWith("junk") || f.Name.StartsWith("equip")))
+				c.transform.SetParent((f.Name.StartsWith("junk") ? tips.toolTipJunk : tips.toolTipEquip).transform, false);
+		Add<UI_FollowMouse>(tips.toolTipJunk);
+		Add<UI_FollowMouse>(tips.toolTipEquip);
+		return tips;
 	}
 
 	/// <summary>The slot grid (24 slots: the last slot upgrade is number 24) and the "full" marker.</summary>

@@ -25,9 +25,7 @@ public static partial class GameHost
 		rc.equipmentMenu = equipmentMenu;
 		Apply(rc); Wire(rc);
 		Add<InventoryMenu>(body);
-		ToolTip_Canvas tips = Add<ToolTip_Canvas>(Tagged("ToolTipCanvas", canvas));
-		Add<UI_FollowMouse>(tips.toolTipJunk);
-		Add<UI_FollowMouse>(tips.toolTipEquip);
+		ToolTips(canvas);
 
 		GameObject loot = Obj("LootCanvas");
 		Add<SceneLoader>(loot);

@@ -42,6 +42,7 @@ public static partial class GameHost
 			GameObject go = Obj("AchievementCanvas");
 			Obj("Title", null, go).AddComponent<Text>();
 			Obj("AchievementName", null, go).AddComponent<Text>();
+			Add<Destroy>(go).destroyTimer = 4f;
 			return go;
 		});
 	}

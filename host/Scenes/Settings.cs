@@ -1,7 +1,8 @@
 // The settings panel (ResourceCanvas.SettingsPrefab) with its sliders, texts, console swaps and
 // review button; the social buttons on Resources; the one-shot sound prefabs that AudioManager
 // loads (Prefabs/IndividualAudio/*); the music clips of the BackgroundAudio prefab; the fonts
-// that LocalizationManager hands out. Clips and fonts are art: blank placeholders, named.
+// that LocalizationManager hands out. Clips and fonts are art: blank placeholders, named (a music
+// clip is silent and lasts 120 s, so that one track plays at a time).
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -19,7 +20,7 @@ public static partial class GameHost
 	static void MusicClips(GameObject backgroundAudio)
 	{
 		AudioSource[] sources = backgroundAudio.GetComponents<AudioSource>();
-		for (int i = 0; i < sources.Length; i++) sources[i].clip = new AudioClip { name = MusicTracks[i] };
+		for (int i = 0; i < sources.Length; i++) sources[i].clip = new AudioClip { name = MusicTracks[i], length = 120f };
 	}
 
 	static void AudioPrefabs()

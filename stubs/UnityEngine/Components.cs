@@ -26,14 +26,17 @@ namespace UnityEngine
 	public class AudioListener : Behaviour { }
 	public class AudioLowPassFilter : Behaviour { }
 
+	/// <summary>Plays until Stop; a source that does not loop also stops once its clip's length has played.</summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
 		public bool loop;
-		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		bool playing;
+		float startedAt;
+		public bool isPlaying { get { return playing && (loop || clip == null || clip.length <= 0 || Time.unscaledTime - startedAt < clip.length); } }
+		public void Play() { playing = true; startedAt = Time.unscaledTime; }
+		public void Stop() { playing = false; }
 	}
 
 	public class Animator : Behaviour
