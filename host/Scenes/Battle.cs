@@ -2,7 +2,7 @@
 // the main one where loadEnvironment turns that off), the WaveManager with its scenery and lane
 // points, the battle canvas, the HUD, the reticle and the ground the souls land on; and the
 // prefabs the battle instantiates and then uses (enemies, lifebars, floating texts, wave text,
-// soul pickups, item drops).
+// soul pickups, item drops, hit effects).
 using UnityEngine;
 using UnityEngine.UI;
 
