@@ -221,6 +221,8 @@ public static partial class GameHost
 		Image image = go.GetComponent<Image>();
 		string why = !go.activeInHierarchy ? "inactive" : s && !s.enabled ? "disabled" : s && !s.interactable ? "not interactable"
 			: s && image && !image.enabled ? "hidden" : null;
+		for (Transform t = go.transform; why == null && t; t = t.parent)
+			if (t.GetComponent<CanvasGroup>() is CanvasGroup g && (!g.interactable || !g.blocksRaycasts)) why = "under " + t.name + ", which takes no presses";
 		if (why != null) Console.WriteLine("refused: " + go.name + " is " + why);
 		return why != null;
 	}

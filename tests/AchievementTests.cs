@@ -109,7 +109,7 @@ public class AchievementTests : GameTest
 		AchievementButton row = rows.First(r => r.achievementID == 26);
 		Assert.Equal("10/10", row.totalText.text);
 		float souls = P.souls;
-		Run("click AchievementButton(Clone)#26 clickCollectButton", "click AchievementButton(Clone)#26 clickCollectButton");
+		Run("click RoosterTalesCanvas clickResourceButton", "click AchievementButton(Clone)#26 clickCollectButton", "click AchievementButton(Clone)#26 clickCollectButton");
 		Assert.Equal(souls + 25, P.souls);
 		Assert.Equal("1/97", RoosterTalesMenus.Instance.totalAchievementsText.text);
 		Assert.False(row.collectButton.activeSelf);
