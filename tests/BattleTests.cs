@@ -120,6 +120,16 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
+	public void KillsOfANamedKindCountTowardItsOutfitAndMonsterHunter()
+	{
+		EnterBattle("FightClub", 13);  // a Police Constable and a Red John
+		Run("wait 3");
+		KillArrived();
+		Assert.Contains(Gm.wardrobeItems, w => w.ID == 132);  // Famous: "Defeated Police Constable 1 time"
+		Assert.Equal(2, Gm.achievements.First(a => a.achievementID == 39).achievementCounter);  // Monster Hunter: two kinds
+	}
+
+	[Fact]
 	public void HardSiegeRaisesEnemyStatsOnePercentAWave()
 	{
 		EnterBattle("TheFirstSiegeHard", 7);

@@ -92,10 +92,17 @@ public static partial class GameHost
 			return go;
 		};
 		Engine.Prefab("Prefabs/Enemies/*", enemy);
-		// Each boss: the same enemy with its own entry of data/Enemy.json applied over it.
+		// Each kind: the same enemy with its own entry of data/Enemy.json applied over it, titled with
+		// its name split into words ("TicoNoscani": "Tico Noscani").
 		foreach (var entry in System.Text.Json.Nodes.JsonNode.Parse(ReadData("Enemy.json")).AsObject())
 			if (entry.Key != "Enemy" && entry.Key != "EnemyWalkOn")
-				Engine.Prefab("Prefabs/Enemies/" + entry.Key, () => { GameObject go = enemy(); ApplyEntry(go.GetComponent<Enemy>(), "Enemy", entry.Key); return go; });
+				Engine.Prefab("Prefabs/Enemies/" + entry.Key, () =>
+				{
+					GameObject go = enemy();
+					ApplyEntry(go.GetComponent<Enemy>(), "Enemy", entry.Key);
+					go.GetComponent<Enemy>().title = System.Text.RegularExpressions.Regex.Replace(entry.Key, "(?<=[a-z])(?=[A-Z])", " ");
+					return go;
+				});
 		foreach (string name in new[] { "LifebarOnSpot", "LifebarMiniboss", "LifebarBoss", "LifebarBossRaid" })
 			Engine.Prefab("Prefabs/" + name, () =>
 			{

@@ -17,7 +17,8 @@ namespace UnityEngine
 		static readonly List<(Object obj, float at)> destroyQueue = new List<(Object, float)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methodCache = new Dictionary<(Type, string), MethodInfo>();
 		static readonly Dictionary<string, Action> sceneBuilders = new Dictionary<string, Action>();
-		static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
+		// Looked up whatever the case, as the engine's Resources.Load does.
+		static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
 		static List<GameObject> pendingWake;
 		static string pendingScene;
 		static int frameCount;
@@ -69,7 +70,7 @@ namespace UnityEngine
 		{
 			if (assets.TryGetValue(path, out Object o)) return o;
 			foreach (var kv in assets)
-				if (kv.Key.EndsWith("*") && path.StartsWith(kv.Key.TrimEnd('*'))) return kv.Value;
+				if (kv.Key.EndsWith("*") && path.StartsWith(kv.Key.TrimEnd('*'), StringComparison.OrdinalIgnoreCase)) return kv.Value;
 			return null;
 		}
 
