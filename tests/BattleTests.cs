@@ -132,6 +132,23 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
+	public void AttacksAClipApartEachPlayTheirClipAndSound()
+	{
+		EnterBattle("FightClub");
+		Run("wait 3.1", "mouse -500 50", "press", "wait 1.1");  // the first press turns the player to the enemy
+		SkeletonAnimation sa = Find<PlayerAnimationController>("Player").skeletonAnimation;
+		for (int attack = 0; attack < 2; attack++)
+		{
+			Assert.Equal("fists_idle", sa.AnimationName);  // the last clip has ended, so this attack is not dropped
+			Run("press");
+			Assert.StartsWith("fists_punch", sa.AnimationName);
+			Run("wait 0.6");  // past its "OnShoot"; the last attack's 1 s sound is over
+			Assert.Matches("playing: (Punch[23]?|Kick)Audio", GameHost.Screen());
+			Run("wait 0.6");
+		}
+	}
+
+	[Fact]
 	public void EnemyHitsHurtThePlayerAndHisDeathLoadsRewardAsDefeat()
 	{
 		EnterBattle("FightClub", 3);

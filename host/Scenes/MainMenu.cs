@@ -1,5 +1,6 @@
 // The host's first scene: the persistent managers (made once; a later main menu finds them
 // kept) and the main menu with its splash, "press any key" loader and language buttons.
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -59,11 +60,22 @@ public static partial class GameHost
 		p.HPText.transform.SetParent(p.hpBar.transform, false);
 		PlayerAnimationController pac = Add<PlayerAnimationController>(player);
 		// The death clip of each stance (an item with no equipment type leaves the stance empty) and
-		// the egg's end on "OnComplete", which takes the fallen player to Reward.
-		Keys(pac.skeletonAnimation, new[] { "fists", "pistol", "swords", "greatsword", "shotgun", "flame", "automatic", "chainsaw", "rifle", "" }.Select(s => s + "_death"), "OnComplete");
-		Keys(pac.eggSkeletonAnimation, new[] { "death" }, "OnComplete");
+		// the egg's end on "OnComplete", which takes the fallen player to Reward; a turn, an entrance
+		// or an attack ends there too (back to idle, and the next attack may play).
+		string[] stances = { "fists", "pistol", "swords", "greatsword", "shotgun", "flame", "automatic", "chainsaw", "rifle", "" };
+		IEnumerable<string> deaths = stances.Select(s => s + "_death"), turns = stances.Select(s => s + "_turn");
+		Keys(pac.skeletonAnimation, deaths.Concat(turns).Concat(new[] { "entering", "entering2", "entering3" }), "OnComplete");
+		Keys(pac.eggSkeletonAnimation, new[] { "death", "entering" }, "OnComplete");
+		// An attack's sound (and shot) comes on "OnShoot". Fists punch; an empty stance keeps the last
+		// attack's or turn's part and count ("_punch2", "__turn1").
+		int[] counts = { 4, 2, 3, 3, 2, 1, 1, 3, 1 };
+		IEnumerable<string> attacks = counts.SelectMany((n, i) => Numbered(stances[i] + (i == 0 ? "_punch" : "_attack"), n))
+			.Concat(new[] { "", "punch", "attack" }.Concat(turns).SelectMany(t => Numbered("_" + t, 4)));
+		Keys(pac.skeletonAnimation, attacks, "OnShoot", "OnComplete");
+		Keys(pac.eggSkeletonAnimation, Numbered("attack", 3), "OnShoot", "OnComplete");
 		Add<PlayerWalkOn>(player);
-		Add<ChickenReflection>(pac.reflection);
+		// The reflection mirrors the attacks, the deaths and the entrance.
+		Keys(Add<ChickenReflection>(pac.reflection).sa, attacks.Concat(deaths).Append("entering"), "OnComplete");
 
 		GameObject gm = Obj("GameManager", "GameManager");
 		Add<GameManager>(gm);

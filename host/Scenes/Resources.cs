@@ -87,7 +87,9 @@ public static partial class GameHost
 
 		Add<AdminCanvas>(Obj("AdminCanvas"));
 		Tagged("BoomBox");
-		Add<SoulCrusher>(Obj("SoulCrusher")).cmr = cmr;
+		SoulCrusher crusher = Add<SoulCrusher>(Obj("SoulCrusher"));
+		crusher.cmr = cmr;
+		Keys(crusher.skeletonAnimation, Numbered("attack", 2), "OnComplete");   // back to idle
 		ThreeMonkeys monkeys = Add<ThreeMonkeys>(Obj("ThreeMonkeys"));
 		monkeys.monkeys = Add<ThreeMonkeysAnimationController>(Obj("Monkeys", null, monkeys.gameObject));
 		monkeys.monkeys.cmr = cmr;

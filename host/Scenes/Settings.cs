@@ -2,7 +2,7 @@
 // review button; the social buttons on Resources; the one-shot sound prefabs that AudioManager
 // loads (Prefabs/IndividualAudio/*); the music clips of the BackgroundAudio prefab; the fonts
 // that LocalizationManager hands out. Clips and fonts are art: blank placeholders, named (a music
-// clip is silent and lasts 120 s, so that one track plays at a time).
+// clip is silent and lasts 120 s, so that one track plays at a time; a sound's, 1 s).
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -23,16 +23,22 @@ public static partial class GameHost
 		for (int i = 0; i < sources.Length; i++) sources[i].clip = new AudioClip { name = MusicTracks[i], length = 120f };
 	}
 
+	/// <summary>The one-shot sounds AudioManager and WaveManager load, each playing its clip (named after it, 1 s) on awake.</summary>
 	static void AudioPrefabs()
 	{
-		Engine.Prefab("Prefabs/IndividualAudio/*", () =>
-		{
-			GameObject go = Obj("IndividualAudio");
-			go.AddComponent<AudioSource>().clip = new AudioClip();
-			Add<individualAudio>(go);
-			Add<Destroy>(go).destroyTimer = 2f;
-			return go;
-		});
+		foreach (string name in new[] { "AlienGunAudio", "AmnonAudio", "AutomaticAudio", "ChickenExitAudio", "ClickNoCountAudio", "ExplosionAudio",
+			"FirstAidAudio", "GunAudio", "KickAudio", "LockAudio", "MotorcycleAudio", "PetDroneUnlockAudio", "Punch2Audio", "Punch3Audio",
+			"Punch4Audio", "PunchAudio", "RifleAudio", "SellItem", "ShotgunAudio", "SoulAudio", "Sword1Audio", "Sword2Audio", "Sword3Audio", "WardrobeAudio" })
+			Engine.Prefab("Prefabs/IndividualAudio/" + name, () =>
+			{
+				GameObject go = Obj("IndividualAudio");
+				AudioSource a = go.AddComponent<AudioSource>();
+				a.clip = new AudioClip { name = name, length = 1f };
+				a.playOnAwake = true;
+				Add<individualAudio>(go);
+				Add<Destroy>(go).destroyTimer = 2f;
+				return go;
+			});
 	}
 
 	static void Fonts(LocalizationManager lm)

@@ -71,6 +71,7 @@ public static partial class GameHost
 		// Not wired: an empty chosenEnemy means "no target yet".
 		DronePet dp = drone.AddComponent<DronePet>();
 		dp.skeletonAnimation = Obj("skeletonAnimation", null, drone).AddComponent<SkeletonAnimation>();
+		Keys(dp.skeletonAnimation, new[] { "attack1" }, "OnComplete");   // back to idle
 		dp.projectileStartPosition = Obj("projectileStartPosition", null, drone).transform;
 
 		GameObject tip = Obj("DroneToolTipCanvas");

@@ -26,12 +26,14 @@ namespace UnityEngine
 	public class AudioListener : Behaviour { }
 	public class AudioLowPassFilter : Behaviour { }
 
-	/// <summary>Plays until Stop; a source that does not loop also stops once its clip's length has played.</summary>
+	/// <summary>Plays until Stop; a source that does not loop also stops once its clip's length has played.
+	/// One set to play on awake (off unless set) starts when its object wakes.</summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
 		public bool loop;
+		public bool playOnAwake;
 		bool playing;
 		float startedAt;
 		public bool isPlaying { get { return playing && (loop || clip == null || clip.length <= 0 || Time.unscaledTime - startedAt < clip.length); } }

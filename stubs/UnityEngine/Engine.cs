@@ -115,6 +115,7 @@ namespace UnityEngine
 
 		static void Wake(GameObject go)
 		{
+			foreach (AudioSource a in go.GetComponents<AudioSource>()) if (a.playOnAwake && a.enabled) a.Play();
 			foreach (MonoBehaviour mb in Behaviours(go))
 			{
 				if (!go.activeInHierarchy || mb.destroyed) break;
