@@ -99,8 +99,9 @@ public static partial class GameHost
 				Engine.Prefab("Prefabs/Enemies/" + entry.Key, () =>
 				{
 					GameObject go = enemy();
-					ApplyEntry(go.GetComponent<Enemy>(), "Enemy", entry.Key);
-					go.GetComponent<Enemy>().title = System.Text.RegularExpressions.Regex.Replace(entry.Key, "(?<=[a-z])(?=[A-Z])", " ");
+					Enemy e = go.GetComponent<Enemy>();
+					ApplyEntry(e, "Enemy", entry.Key);
+					e.title = System.Text.RegularExpressions.Regex.Replace(entry.Key, "(?<=[a-z])(?=[A-Z])", " ");
 					return go;
 				});
 		foreach (string name in new[] { "LifebarOnSpot", "LifebarMiniboss", "LifebarBoss", "LifebarBossRaid" })
