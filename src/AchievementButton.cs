@@ -113,8 +113,8 @@ public class AchievementButton : MonoBehaviour {
 	IEnumerator loopingSetButtonValues()
 	{
 		yield return new WaitForSeconds(2.0f);
-		// Passes true, so this row turns to the odd background colour after its first refresh.
-		setAchievementButtonValues(achievementID, true);
+		// Passes false, so the refresh keeps the background colour the row was given.
+		setAchievementButtonValues(achievementID, false);
 	}
 	
 	void setBucketListCounter()

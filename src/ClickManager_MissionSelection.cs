@@ -36,8 +36,10 @@ public class ClickManager_MissionSelection : MonoBehaviour {
 
             if(LMB){
 
-                // Reset on every click so only the siege missions below turn one-side mode on.
-                ClickManager_Battle.enemiesOneSideOnly = false;
+                // Reset on every click of a mission that can be started, so only the siege missions
+                // below turn one-side mode on.
+                if (gm.missionsUnlocked.Contains(hit.collider.gameObject.tag))
+                    ClickManager_Battle.enemiesOneSideOnly = false;
 
                 //3D MODELS
 

@@ -89,20 +89,20 @@ public class ConsoleScrolMissionlManager : MonoBehaviour
         {
             if (HoverSections.Count < 1)
             {
-                HoverSections.Add(new Vector2(-360, -360 + HorizontalMoveSize));
+                HoverSections.Add(new Vector2(-360, -360 + VerticalMoveSize));
             }
             else
             {
-                HoverSections[0] = new Vector2(-360, -360 + HorizontalMoveSize);
+                HoverSections[0] = new Vector2(-360, -360 + VerticalMoveSize);
             }
 
             if (HoverSections.Count < 2)
             {
-                HoverSections.Add(new Vector2(360 - HorizontalMoveSize, 360));
+                HoverSections.Add(new Vector2(360 - VerticalMoveSize, 360));
             }
             else
             {
-                HoverSections[1] = new Vector2(360 - HorizontalMoveSize, 360);
+                HoverSections[1] = new Vector2(360 - VerticalMoveSize, 360);
             }
 
         }

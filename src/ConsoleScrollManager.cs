@@ -90,8 +90,8 @@ public class ConsoleScrollManager : MonoBehaviour
 
         if (isVerticle)
         {
-            HoverSections.Add(new Vector2(-360, -360 + HorizontalMoveSize));
-            HoverSections.Add(new Vector2(360 - HorizontalMoveSize, 360));
+            HoverSections.Add(new Vector2(-360, -360 + VerticalMoveSize));
+            HoverSections.Add(new Vector2(360 - VerticalMoveSize, 360));
 
         }
         else
@@ -113,9 +113,9 @@ public class ConsoleScrollManager : MonoBehaviour
 
         if (isBetween(ref sectionSet, input, HoverSections))
         {
-            // Both bands map inner x to 0 and outer y to ScrollSpeed. This suits the right band,
-            // but on the left band the speed is highest at its inner end.
-            moveSpeed = mapRange(HoverSections[sectionSet].x, HoverSections[sectionSet].y, 0, ScrollSpeed, input);
+            // Each band maps its inner end to 0 and its outer end to ScrollSpeed: the left band
+            // from y to x, the right band from x to y.
+            moveSpeed = sectionSet == 0 ? mapRange(HoverSections[sectionSet].y, HoverSections[sectionSet].x, 0, ScrollSpeed, input) : mapRange(HoverSections[sectionSet].x, HoverSections[sectionSet].y, 0, ScrollSpeed, input);
             if (sectionSet == 0) { moveSpeed *= -1; }
             ScrollBarConsole.value = Mathf.Clamp(ScrollBarConsole.value + moveSpeed, 0, 1);
             Debug.Log("ScrollBarConsole.value: " + ScrollBarConsole.value);

@@ -150,9 +150,8 @@ public class ConsoleScrollRoosterTailManager : MonoBehaviour
                 moveSpeed = mapRange(HoverSections[sectionSet].x, HoverSections[sectionSet].y, 0, ScrollSpeed, input);
             }
 
-            // Builds on ScrollPosition rather than on the bar value, so changes to the bar from
-            // elsewhere are overwritten here.
-            ScrollPosition = Mathf.Clamp(ScrollPosition + moveSpeed, 0, 1);
+            // Adds to the current bar value, so a drag by other input carries over.
+            ScrollPosition = Mathf.Clamp(ScrollBarConsole.value + moveSpeed, 0, 1);
             ScrollBarConsole.value = ScrollPosition;
 
         }

@@ -4,8 +4,8 @@ public static class Extensions {
 
 	/// <summary>
 	/// Shortens large numbers to a few leading digits plus one more after a comma, without
-	/// rounding; e.g. 12345 gives "12,3K" and 123456789 gives "123,4M". Below 10000 the plain
-	/// number is returned.
+	/// rounding; e.g. 12345 gives "12,3K", 123456789 gives "123,4M" and 1234567890 gives
+	/// "1234,5M". Below 10000 the plain number is returned.
 	/// </summary>
 	public static string numFormat(this int num){
 		string result = string.Empty;
@@ -16,8 +16,8 @@ public static class Extensions {
 		// Each branch relies on the digit count, so the substring lengths always fit the string.
 		if (num >= 100000000) {
 			result = num.ToString();
-			first = result.Substring(0,3);
-			second = result.Substring(3,1);
+			first = result.Substring(0,result.Length - 6);
+			second = result.Substring(result.Length - 6,1);
 			last = first + "," + second + "M";
 			return last;
 		}

@@ -124,9 +124,8 @@ public class ItemButton : MonoBehaviour {
             //Sets the iconSprite by pulling the sprite from the associated Resource folder
             itemIcon.sprite = Resources.Load<Sprite>(prefabDirectory + database.items[ID].icon);
 
-            // itemType is assigned from the it argument further down, so this test reads the value
-            // left from a previous call or set in the Inspector, not the type being passed in now.
-            if (itemType != "Junk") {
+            // Tests the type being passed in now; itemType is only assigned from it further down.
+            if (it != "Junk") {
                 checkIfLevelHighEnough();
             }
 

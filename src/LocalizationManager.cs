@@ -322,22 +322,27 @@ public class LocalizationManager: MonoBehaviour
 		if (GUI.Button(new Rect(130, 100, 120, 30), "set Russian"))
 		{
 			PlayerPrefs.SetString("Language", "Russian");
+			StartCoroutine(Initialize());
 		}
 		if (GUI.Button(new Rect(130, 130, 120, 30), "set Japanese"))
 		{
 			PlayerPrefs.SetString("Language", "Japanese");
+			StartCoroutine(Initialize());
 		}
 		if (GUI.Button(new Rect(130, 160, 120, 30), "set German"))
 		{
 			PlayerPrefs.SetString("Language", "German");
+			StartCoroutine(Initialize());
 		}
 		if (GUI.Button(new Rect(130, 190, 120, 30), "set French"))
 		{
 			PlayerPrefs.SetString("Language", "French");
+			StartCoroutine(Initialize());
 		}
 		if (GUI.Button(new Rect(130, 220, 120, 30), "set Spanish"))
 		{
 			PlayerPrefs.SetString("Language", "Spanish");
+			StartCoroutine(Initialize());
 		}
 	}
 

@@ -29,9 +29,10 @@ public class SceneLoader : MonoBehaviour
     {
         // The player is looked up again here because it may differ from the one found at Start.
         // Resources loads through the "resources" bundle after 1s, and any other scene loads
-        // directly.
+        // directly. Only the first press counts, so the load starts once.
         if (isPressAnyKey && GameInputManager.GetMainMenuInput())
         {
+            isPressAnyKey = false;
             p = GameObject.FindGameObjectWithTag("Player").GetComponent<Player>();
             p.calculateStats();
             p.setWardrobe();

@@ -53,10 +53,11 @@ public class SlotPurchaseButton : MonoBehaviour
     }
     void setPrice()
     {
-        // FirstOrDefault returns null when no upgrade exists for the next slot number, and the
-        // next line then throws.
+        // FirstOrDefault returns null once the last slot is bought: there is nothing left to buy,
+        // so the button hides.
         InventoryUpgrade upgrade = ud.inventoryUpgrades.FirstOrDefault(s => s.slotNumber == player.slotsAvailable + 1);
 
+        if (upgrade == null) { gameObject.SetActive(false); return; }
         cost = upgrade.slotCost;
         costText.text = cost.ToString();
     }

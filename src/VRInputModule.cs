@@ -90,11 +90,10 @@ public class VRInputModule : StandaloneInputModule
 
         // Obtain the state of Left mouse button from your ray-cast system.
         var buttonState = PointerEventData.FramePressState.NotChanged;
-        // A press takes priority: if button 0 goes down and up in the same frame, only Pressed is
-        // reported.
+        // If button 0 goes down and up in the same frame, both are reported.
         if (Input.GetKeyDown(KeyCode.Joystick1Button0))
         {
-            buttonState = PointerEventData.FramePressState.Pressed;
+            buttonState = Input.GetKeyUp(KeyCode.Joystick1Button0) ? PointerEventData.FramePressState.PressedAndReleased : PointerEventData.FramePressState.Pressed;
         }
         else if (Input.GetKeyUp(KeyCode.Joystick1Button0))
         {

@@ -126,6 +126,15 @@ public class InventoryTests : HubTest
 		Assert.Equal("150", Find<SlotPurchaseButton>("SlotPurchaseButton(Clone)").costText.text);
 		Run("click SlotPurchaseButton(Clone) buyPressed");  // 50 souls: too few
 		Assert.Equal(9, P.slotsAvailable);
+
+		P.slotsAvailable = 23;                          // the last slot upgrade is number 24
+		P.souls = 25000;
+		Open(); Open();
+		Assert.Equal("25000", Find<SlotPurchaseButton>("SlotPurchaseButton(Clone)").costText.text);
+		Run("click SlotPurchaseButton(Clone) buyPressed", "frames 2");
+		Assert.Equal(24, P.slotsAvailable);
+		Assert.False(GameObject.Find("SlotPurchaseButton(Clone)"));  // nothing left to buy
+		Assert.False(Find<ItemSlot>("ItemSlot (23)").isLocked);
 		NoExceptions();
 	}
 
