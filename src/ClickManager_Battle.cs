@@ -315,10 +315,10 @@ public class ClickManager_Battle : MonoBehaviour {
         }
 
         isCritHit = false; 
-        // The integer Random.Range(0,100) gives 0 to 99 and the check uses <=, so a critical
-        // chance of 0 still crits 1 time in 100 and 99 or more always crits.
+        // The integer Random.Range(0,100) gives 0 to 99, so a critical chance of 0 never crits
+        // and 100 or more always crits.
         rand = Random.Range(0,100);
-        if(rand <= p.currentCritical){
+        if(rand < p.currentCritical){
             // A crit doubles the damage after modifiers, e.g. 9 attack against 3 defense with a
             // shotgun: 6 halved to 3, doubled to 6.
             damage = damage * 2;

@@ -198,10 +198,9 @@ public class DronePet : MonoBehaviour
             damage = 1;
 
         isCritHit = false;
-        // Integer Range(0, 100) gives 0..99, and <= means a crit chance of 10 hits on 11 values
-        // out of 100.
+        // Integer Range(0, 100) gives 0..99, so a crit chance of 10 hits on 10 values out of 100.
         rand = UnityEngine.Random.Range(0, 100);
-        if (rand <= p.droneCritical)
+        if (rand < p.droneCritical)
         {
             damage = (damage * 2);
             isCritHit = true;
@@ -278,9 +277,8 @@ public class DronePet : MonoBehaviour
         float targetX = Random.Range(rootPosition.x - maxRangeOfMotionX, rootPosition.x + maxRangeOfMotionX);
         float targetY = Random.Range(rootPosition.y - maxRangeOfMotionY,rootPosition.y + maxRangeOfMotionY);
 
-        // Root already includes offsetY, so adding it again lifts the target a second time; z
-        // follows the player's current depth.
-        targetPosition = new Vector3(targetX, targetY + offsetY, p.transform.position.z);
+        // Root already includes offsetY; z follows the player's current depth.
+        targetPosition = new Vector3(targetX, targetY, p.transform.position.z);
 
         StartCoroutine(nextMovement(5f));
     }

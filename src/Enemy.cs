@@ -223,9 +223,9 @@ public class Enemy : MonoBehaviour
 
     private void rollForFirstAid()
     {
-        // Range(0, 101) gives 0..100, so a chance of 100 always heals and a chance of 0 heals only
-        // on a roll of 0.
-        int rand = Random.Range(0, 101);
+        // Range(1, 101) gives 1..100, so a chance of 100 always heals and a chance of 0 never
+        // heals.
+        int rand = Random.Range(1, 101);
         if (rand <= p.firstAidChance)
         {
             // Heals a percent of max HP, e.g. 20% of 350 gives 70; the fraction is dropped.
@@ -252,7 +252,7 @@ public class Enemy : MonoBehaviour
         
 
         //Soul Drops
-        soulsText = this.souls.ToString();
+        soulsText = ((int)this.souls).ToString();
 
         if (enemyType == EnemyType.normal)
         {
@@ -260,16 +260,16 @@ public class Enemy : MonoBehaviour
             // pickups of 116 each; the remainder is lost.
             soulsText = soulsText.Substring(0, 1);
             soulCount = int.Parse(soulsText);
-            soulQuantity = (int)this.souls / soulCount;
+            soulQuantity = soulCount > 0 ? (int)this.souls / soulCount : 0;
 
         }
         else
         {
             // Non-normal enemies use the first two digits, e.g. 1200 gives 12 pickups of 100; a
-            // value of one digit or a leading 0 breaks this.
-            soulsText = soulsText.Substring(0, 2);
+            // value of one digit gives that many pickups of 1.
+            soulsText = soulsText.Substring(0, System.Math.Min(2, soulsText.Length));
             soulCount = int.Parse(soulsText);
-            soulQuantity = (int)this.souls / soulCount;
+            soulQuantity = soulCount > 0 ? (int)this.souls / soulCount : 0;
                 
         }
 
@@ -295,8 +295,9 @@ public class Enemy : MonoBehaviour
         {
             for (dropIndex = 0; dropIndex < drops.Count; dropIndex++)
             {
-                // Each drop rolls independently on 0..100, so an item with 100% always drops.
-                int roll = UnityEngine.Random.Range(0, 101);
+                // Each drop rolls independently on 1..100, so an item with 100% always drops and
+                // one with 0% never does.
+                int roll = UnityEngine.Random.Range(1, 101);
                 if (roll <= drops[dropIndex].dropPerc)
                 {
                     itemDropCanvas = Instantiate(Resources.Load("Prefabs/ItemDropCanvas")) as GameObject;

@@ -404,9 +404,9 @@ public class EnemyWalkOn : MonoBehaviour {
     {
         damage = e.attack;
         isCritHit = false;
-        // Integer roll 0..99, so a critical of 0 still crits on a roll of 0.
+        // Integer roll 0..99, so a critical of 0 never crits.
         rand = Random.Range(0, 100);
-        if (rand <= e.critical)
+        if (rand < e.critical)
         {
             isCritHit = true;
         }

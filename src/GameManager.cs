@@ -1723,6 +1723,7 @@ public class GameManager : MonoBehaviour {
         }
 
         float elapsed = 0.0f;
+        float lastX = 0.0f, lastY = 0.0f;
 
         // Time.deltaTime is scaled by Time.timeScale, so a shake during slow motion lasts longer
         // in real time.
@@ -1741,9 +1742,11 @@ public class GameManager : MonoBehaviour {
             x *= magnitude * damper;
             y *= magnitude * damper;
 
-            // Offsets add to the camera's position each frame and are never undone, so the camera
-            // ends the shake displaced from where it started.
-            mainCam.position = new Vector3(mainCam.position.x + x, mainCam.position.y + y, mainCam.position.z);
+            // Each frame's offset replaces this shake's previous one, and the last is 0, so the
+            // camera ends where it started, even when shakes overlap.
+            mainCam.position = new Vector3(mainCam.position.x - lastX + x, mainCam.position.y - lastY + y, mainCam.position.z);
+            lastX = x;
+            lastY = y;
 
             yield return null;
         }
@@ -1793,10 +1796,8 @@ public class GameManager : MonoBehaviour {
         Resolution[] resolutions = Screen.resolutions;
         Resolution bestResolution = current;
         bool hasBest = false;
-        // The resolution scan keeps a mode when any one of its width, height or refresh rate beats
-        // the best so far, so the result is not the largest by area. For example, 1280x1024
-        // replaces 1920x1080 because 1024 > 1080 is false but nothing else wins, while 1600x1200
-        // after 1920x1080 wins on height alone.
+        // The resolution scan keeps the largest mode by area, and of two the same size the one
+        // with the higher refresh rate.
         for (int i = 0; i < resolutions.Length; i++)
         {
             var r = resolutions[i];
@@ -1807,7 +1808,7 @@ public class GameManager : MonoBehaviour {
             {
                 continue;
             }
-            if (!hasBest || r.width > bestResolution.width || r.height > bestResolution.height || r.refreshRate > bestResolution.refreshRate)
+            if (!hasBest || r.width * r.height > bestResolution.width * bestResolution.height || (r.width * r.height == bestResolution.width * bestResolution.height && r.refreshRate > bestResolution.refreshRate))
             {
                 hasBest = true;
                 bestResolution = r;

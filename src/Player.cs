@@ -335,10 +335,10 @@ public class Player : MonoBehaviour
         gm.xpEarnedInSession += (inc * veteran);
         xp += (inc * veteran);
 
-        // A level-up needs XP above XPMax + 1. Any XP beyond that is discarded, because xp is
-        // reset to 0 and only one level is gained per call. At levelCap, XP keeps accumulating
-        // with no level-up.
-        if (xp >= XPMax + 1)
+        // A level-up needs XP of XPMax + 1. What is beyond that carries over to the next level,
+        // so one grant can give several levels. At levelCap, XP keeps accumulating with no
+        // level-up.
+        while (xp >= XPMax + 1 && xpLevel < levelCap)
         {
             if (xpLevel < levelCap) //Player is NOT at max level, add experience.
             {
@@ -404,8 +404,8 @@ public class Player : MonoBehaviour
                 levelText.text = xpLevel.ToString();
                 // The next threshold is read using the new level as the index, so expLevels needs
                 // an entry for every level up to levelCap.
+                xp -= XPMax + 1;
                 XPMax = gm.expLevels[(int)xpLevel].requiredExp;
-                xp = 0;
             }
             
 
@@ -758,13 +758,13 @@ public class Player : MonoBehaviour
 
     private void disableNearDeath()
     {
-        // Deactivates every object tagged NearDeathCanvas, not just the reference kept in
+        // Destroys every object tagged NearDeathCanvas, not just the reference kept in
         // nearDeathCanvas.
         GameObject[] allNearDeaths = GameObject.FindGameObjectsWithTag("NearDeathCanvas");
 
         foreach(GameObject nds in allNearDeaths)
         {
-            nds.SetActive(false);
+            Destroy(nds);
         }
         BackgroundAudio.Instance.audioLowPassFilter.enabled = false;
         isNearDeath = false;

@@ -66,7 +66,7 @@ public class SoulCrusher : MonoBehaviour
     /// An attack animation returns to idle only when its "OnComplete" Spine event fires, so an
     /// attack without that event keeps looping.
     /// </summary>
-    void OnEvent(AnimationState state, int trackIndex, Spine.Event e)
+    void OnEvent(Spine.AnimationState state, int trackIndex, Spine.Event e)
     {
         if (e.Data.name == "OnComplete")
         {

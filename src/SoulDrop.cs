@@ -44,11 +44,15 @@ public class SoulDrop : MonoBehaviour
             {
                 movetoward(hit.point);
             }
+            else
+            {
+                rb.isKinematic = false;
+            }
         }
         else
         {
-            // Physics takes over again when the soul is not active or the ray hits nothing. Inside
-            // the magnet box, movetoward keeps the body kinematic.
+            // Physics takes over again when the soul is not active, the ray hits nothing or the
+            // reticle is outside the magnet box. Inside it, movetoward keeps the body kinematic.
             rb.isKinematic = false;
         }
     }

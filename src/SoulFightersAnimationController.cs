@@ -56,7 +56,7 @@ public class SoulFightersAnimationController : MonoBehaviour
     /// These case labels must match the animation name strings above, or the fighter stays on its
     /// attack after "OnComplete".
     /// </summary>
-    void OnEvent(AnimationState state, int trackIndex, Spine.Event e)
+    void OnEvent(Spine.AnimationState state, int trackIndex, Spine.Event e)
     {
         if (e.Data.name == "OnComplete")
         {

@@ -41,7 +41,7 @@ public class ThreeMonkeysAnimationController : MonoBehaviour
     /// Case labels must match the attack name strings. "OnHit" releases souls, and "OnComplete"
     /// returns the monkeys to idle.
     /// </summary>
-    void OnEvent(AnimationState state, int trackIndex, Spine.Event e)
+    void OnEvent(Spine.AnimationState state, int trackIndex, Spine.Event e)
     {
         if (e.Data.name == "OnComplete")
         {

@@ -84,9 +84,9 @@ public partial class WaveManager : MonoBehaviour
                 }
                 if (w.enemyC2Prefab != "Empty")
                 {
-                    enemyC1 = (GameObject)Instantiate(Resources.Load("Prefabs/Enemies/" + w.enemyC2Prefab));
-                    enemyC1.name = "enemyC2";
-                    enemyC1.GetComponent<EnemyWalkOn>().initialize(epC2, wpC2, false, "C2", 1, w.enemyC2Prefab);
+                    enemyC2 = (GameObject)Instantiate(Resources.Load("Prefabs/Enemies/" + w.enemyC2Prefab));
+                    enemyC2.name = "enemyC2";
+                    enemyC2.GetComponent<EnemyWalkOn>().initialize(epC2, wpC2, false, "C2", 1, w.enemyC2Prefab);
                 } 
         }
 
@@ -205,11 +205,10 @@ public partial class WaveManager : MonoBehaviour
 
     private void setRifleTarget()
     {
-        // The roll is an integer from 0 to 99, and <= counts rifleChance itself. A rifleChance of
-        // 25 hits on 26 of 100 rolls.
+        // The roll is an integer from 0 to 99, so a rifleChance of 25 hits on 25 of 100 rolls.
         int chanceRifleShot = UnityEngine.Random.Range(0, 100);
 
-        if (chanceRifleShot <= p.rifleChance && spawnedEnemies.Count > 0)
+        if (chanceRifleShot < p.rifleChance && spawnedEnemies.Count > 0)
         {
             // The upper bound of the integer Range is exclusive, so the index is always valid. The
             // Count check above covers an empty pool.
@@ -390,13 +389,13 @@ public partial class WaveManager : MonoBehaviour
         {
             enemyR1 = (GameObject)Instantiate(Resources.Load("Prefabs/Enemies/" + w.enemyR1Prefab));
             enemyR1.name = "enemyR1";
-            enemyR1.GetComponent<EnemyWalkOn>().initialize(epR1, wpR1, true, "R1", 1, w.enemyR1Prefab);
+            enemyR1.GetComponent<EnemyWalkOn>().initialize(epR1, wpR1, gm.currentMission != "TheFirstSiege" && gm.currentMission != "TheFirstSiegeHard", "R1", 1, w.enemyR1Prefab);
         }
         if (position == "R2")
         {
             enemyR2 = (GameObject)Instantiate(Resources.Load("Prefabs/Enemies/" + w.enemyR2Prefab));
             enemyR2.name = "enemyR2";
-            enemyR2.GetComponent<EnemyWalkOn>().initialize(epR2, wpR2, true, "R2", -1, w.enemyR2Prefab);
+            enemyR2.GetComponent<EnemyWalkOn>().initialize(epR2, wpR2, gm.currentMission != "TheFirstSiege" && gm.currentMission != "TheFirstSiegeHard", "R2", -1, w.enemyR2Prefab);
         }
     }
 

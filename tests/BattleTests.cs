@@ -115,8 +115,13 @@ public class BattleTests : GameTest
 		Assert.Equal(Enemy.EnemyType.miniboss, GameObject.Find("enemyR1").GetComponent<Enemy>().enemyType);
 		Assert.Equal(Vector3.zero, GameObject.Find("lifebarR1").transform.position);  // a miniboss bar keeps its prefab's place; a normal one sits over its lane
 		Assert.NotEqual(Vector3.zero, GameObject.Find("lifebarL1").transform.position);
+		Vector3 cam = Camera.main.transform.position;
+		P.currentCritical = 100;  // every hit crits, and a crit on a miniboss shakes the camera
 		KillArrived();
 		Assert.Equal(1, Gm.achievements.First(a => a.achievementID == 46).achievementCounter);  // Miniboss Hunter I
+		Run("wait 1");  // each hit on the miniboss shook the camera; the last shake is over
+		Assert.Equal(cam.x, Camera.main.transform.position.x, 4);
+		Assert.Equal(cam.y, Camera.main.transform.position.y, 4);
 	}
 
 	[Fact]

@@ -18,7 +18,7 @@ public class ProgressionTests : GameTest
 		Run("click Player incXP 1", "frames 1");
 		Assert.Equal(102, Gm.xpEarnedInSession);
 		Assert.Equal(2, P.xpLevel);
-		Assert.Equal(0, P.xp);
+		Assert.Equal(1, P.xp);  // 102 is 1 past the 101 a level takes: it carries over
 		Assert.Equal(Gm.expLevels[2].requiredExp, P.XPMax);
 		Assert.Equal(110, P.currentHPMax);
 		Assert.Equal(110, P.hp);
