@@ -121,10 +121,10 @@ public class BlackMarketManager : MonoBehaviour {
 		setAvailableItems ();
 		rollForItem ();
 		timeRemaining = delay;
-		// The notice is only shown outside the trader's own scene and the main menu, and only once
-		// the player reaches the unlock level. The offer itself is rolled regardless of these
-		// conditions.
-		if (SceneManager.GetActiveScene().name != "BlackMarket" && SceneManager.GetActiveScene().name != "MainMenu"&& p.xpLevel >= gm.blackMarketUnlockLevel) {
+		// The notice is only shown for an offer, outside the trader's own scene and the main menu,
+		// and only once the player reaches the unlock level. The offer itself is rolled regardless
+		// of the last two conditions.
+		if (isAvailable && SceneManager.GetActiveScene().name != "BlackMarket" && SceneManager.GetActiveScene().name != "MainMenu"&& p.xpLevel >= gm.blackMarketUnlockLevel) {
 			GameObject go = Instantiate (Resources.Load ("Prefabs/BlackMarketNotifyCanvas")) as GameObject;
 		}
 		yield return new WaitForSeconds(delay);
@@ -201,6 +201,8 @@ public class BlackMarketManager : MonoBehaviour {
 	}
 
 	void rollForItem(){
+		// An empty pool (a chest level with no junk to ask for) gives no offer this time.
+		if (abmt.Count == 0) return;
 		//roll for item
 		int randItem = Random.Range (0, abmt.Count);
 		//roll for speech between 3 possibilities
@@ -262,9 +264,9 @@ public class BlackMarketManager : MonoBehaviour {
 		//get value of item * qty for cost
 		float cv = (database.items [currentBMTID].cost * (1 + ((float)p.broker * .01f)));
 		// The price grows with the square of the quantity because pc is itself half the quantity.
-		// For example, an item cost of 10, a quantity of 5 and an exchange rate of 1.5 give 10 * 5
+		// For example, an item value of 10, a quantity of 5 and an exchange rate of 1.5 give 10 * 5
 		// * 1.5 * 2 = 150.
-		currentBMTCost = (database.items [currentBMTID].cost * (float)currentBMTQty * currentExchangeRate * pc);
+		currentBMTCost = (cv * (float)currentBMTQty * currentExchangeRate * pc);
 
 		//get level of player to determine current xp value
 		currentBMTExp = experiencePercents [0];
@@ -424,8 +426,8 @@ public class BlackMarketManager : MonoBehaviour {
 		bmt.Add (new BlackMarketTransaction () {requestedID = 98, maxQty = 7, m1 = "Yesterday, guys from England visited my little place. I felt ashamed that I didn't have English Tea Cups.", m2 = "I might open small restaurant in near future. I want to purchase your English Tea Cups.", m3 = "I will purchase your English Tea Cups.", c1 = "Next time they will honor me like I'm one of them!", c2 = "What do you think about my idea?", c3 = "English Tea Cups are never too much."});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 99, maxQty = 5, m1 = "My grandpa needs Senior Shoes. You got a pair for sale?", m2 = "If you step on a Senior Shoe then feel free to give it to me.", m3 = "Senior Shoe is what I'm looking for. You better not be hiding any.", c1 = "I will tell him that they came directly from a Chicken!", c2 = "It looks like you stepped in more than just one shoe.", c3 = "Good thing you came directly to me. Otherwise I might have had to use violence."});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 100, maxQty = 5, m1 = "I will organize a party for my pirate buddies. Bring me Rum Barrels.", m2 = "My friends keep saying that I should open a tavern. Should I? I would need to buy Rum Barrels.", m3 = "I need to load ship full with Rum Barrels by tomorrow. Help me, mate.", c1 = "You are welcome to join the party.", c2 = "Want to help me decorate the tavern?", c3 = "I don't think I can do it in time."});
-		bmt.Add (new BlackMarketTransaction () {requestedID = 101, maxQty = 4, m1 = "Those same gentlemen who bought leather boots also want to buy Top Hats. Help me out.", m2 = "My personal stylist said I should wear a Top Hat. Can you find such thing for me?", m3 = "Hooks are uncomfortable but utilitarian...", c1 = "Great. Thanks.", c2 = "I have to show this to my stylist.", c3 = "How does it look on me? Tell me the truth."});
-		bmt.Add (new BlackMarketTransaction () {requestedID = 102, maxQty = 3, m1 = "That same old seaman does need a hook. Get me Captain's Hook ok?", m2 = "My pirate buddies keep losing their hooks. Can you find them somewhere?", m3 = "Top Hat is the new trend. Let's make it happen.", c1 = "Thanks.", c2 = "Interesting. They said some weird chicken keeps stealing their hooks. Could this be true?", c3 = "I think it looks fabulous!"});
+		bmt.Add (new BlackMarketTransaction () {requestedID = 101, maxQty = 4, m1 = "Those same gentlemen who bought leather boots also want to buy Top Hats. Help me out.", m2 = "My personal stylist said I should wear a Top Hat. Can you find such thing for me?", m3 = "Top Hat is the new trend. Let's make it happen.", c1 = "Great. Thanks.", c2 = "I have to show this to my stylist.", c3 = "How does it look on me? Tell me the truth."});
+		bmt.Add (new BlackMarketTransaction () {requestedID = 102, maxQty = 3, m1 = "That same old seaman does need a hook. Get me Captain's Hook ok?", m2 = "My pirate buddies keep losing their hooks. Can you find them somewhere?", m3 = "Hooks are uncomfortable but utilitarian...", c1 = "Thanks.", c2 = "Interesting. They said some weird chicken keeps stealing their hooks. Could this be true?", c3 = "I think it looks fabulous!"});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 196, maxQty = 35, m1 = "The other day I met this archaeologist and he wants to find Fossils. Give me some?", m2 = "I'm considering becoming a archaeologist. I need a Fossil to get started...", m3 = "What do you have there? Is it a Fossil? Let me have a closer look.", c1 = "You're the best!", c2 = "This should be a good start.", c3 = "Take these souls, it was totally worth it."});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 197, maxQty = 13, m1 = "Do you know what a snail is? Well I need their shells.", m2 = "I've heard that snails will be extinct in 20 years.", m3 = "My buddy collects these weird Snail Shells. Sell me a few and I will make a good profit.", c1 = "Yup, that's right, this is a Snail Shell.", c2 = "This should be a good start.", c3 = "My buddy will be happy. I mean... I will be happy."});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 198, maxQty = 12, m1 = "It's hard to explain but I'm putting these Stop Signs to make cars stop in this area. Help me.", m2 = "I'm providing the government with Stop Signs. They pay good amount of souls for these things.", m3 = "I want to make a shield. I got an idea for a cool shield. Bring me Stop Sign.", c1 = "Wonderful. Now they will stop on my street and I will earn couple more souls.", c2 = "Government gives me tax discounts for doing this job. It's a win-win situation.", c3 = "I will be known as the new captain black market."});
@@ -446,7 +448,7 @@ public class BlackMarketManager : MonoBehaviour {
 		bmt.Add (new BlackMarketTransaction () {requestedID = 279, maxQty = 45, m1 = "If you somehow can gather enough Giant Corns, I will buy them all.", m2 = "Local market customers want Giant Corns. They sell like water in desert these days.", m3 = "Giant Corn tastes ten times better than ordinary corn. Sell me some.", c1 = "Hmm, alright take the souls.", c2 = "Yes, like the Belen continent deserts.", c3 = "Mmm, it really tastes sweet."});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 280, maxQty = 15, m1 = "My wife wants to buy very expensive perfumes from the mall. But let's buy her cheap Perfume okay?", m2 = "You know what? I will buy any Perfume you have. I want to smell fresh!", m3 = "I'll buy all your Perfume.", c1 = "She won't tell a difference, ahaha!", c2 = "I can already imagine myself in the big city, walking amongst the fancy people.", c3 = "Yup."});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 281, maxQty = 9, m1 = "My archaeologist friend now needs Vases.", m2 = "I will store my wine in Vases. Sell me your dope Vases.", m3 = "Did you find any Vases in your adventures?", c1 = "This will do.", c2 = "Where did you find them? Where?!?", c3 = "Be careful and not take any arrows in your leg area."});
-		bmt.Add (new BlackMarketTransaction () {requestedID = 282, maxQty = 8, m1 = "Apparently I need to sign some documents. Do you have a pen? Antique Pen will also do.", m2 = "I'm paying lots of souls for all your Antique Pens.", m3 = "Do you know how to make Luxury Candles? Or at least where to steal them?", c1 = "This will do.", c2 = "Wow, this looks very old. Where do you keep finding these items?", c3 = "Can you finally tell me where do you keep finding these items?"});
+		bmt.Add (new BlackMarketTransaction () {requestedID = 282, maxQty = 8, m1 = "Apparently I need to sign some documents. Do you have a pen? Antique Pen will also do.", m2 = "I'm paying lots of souls for all your Antique Pens.", m3 = "I'm paying lots of souls for all your Antique Pens.", c1 = "This will do.", c2 = "Wow, this looks very old. Where do you keep finding these items?", c3 = "Can you finally tell me where do you keep finding these items?"});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 283, maxQty = 6, m1 = "My wife definitely has rich taste. Now she needs Fur Blankets.", m2 = "One of my richest clients wants to buy few Fur Blankets. Let's provide him with them.", m3 = "Do you have a Fur Blanket which you're not using? You do? That's good, give it me.", c1 = "She will love it.", c2 = "My client will pay me good. Definitely way more than I paid you haha.", c3 = "Thanks."});
 		bmt.Add (new BlackMarketTransaction () {requestedID = 284, maxQty = 4, m1 = "My clients been asking me for Luxury Candles for a while. Do you have some?", m2 = "Them rich folks love Luxury Candles.", m3 = "Do you know how to make Luxury Candles? Or at least where to steal them?", c1 = "They look nice, it's a shame I can't keep them.", c2 = "They simply love them.", c3 = "Did you found them in the old farm?"});
 	

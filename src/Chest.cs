@@ -112,10 +112,10 @@ public class Chest : MonoBehaviour {
 		switch (selectedLevel) {
 		case 0:
 			foreach (ChestDrop _cd in ci.level0Items) {
-				// The int overload gives 0..99, so with <= a dropChance of 0 still hits 1 time in
-				// 100 and 99 or more always hits.
+				// The int overload gives 0..99, so a dropChance of 0 never hits and 100 always
+				// hits.
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				} else {
 				}
@@ -124,7 +124,7 @@ public class Chest : MonoBehaviour {
 		case 1:
 			foreach (ChestDrop _cd in ci.level1Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				} else {
 				}
@@ -133,7 +133,7 @@ public class Chest : MonoBehaviour {
 		case 2:
 			foreach (ChestDrop _cd in ci.level2Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);
 				} else {
 				}
@@ -142,7 +142,7 @@ public class Chest : MonoBehaviour {
 		case 3:
 			foreach (ChestDrop _cd in ci.level3Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				} else {
 				}
@@ -151,7 +151,7 @@ public class Chest : MonoBehaviour {
 		case 4:
 			foreach (ChestDrop _cd in ci.level4Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				} else {
 				}
@@ -160,7 +160,7 @@ public class Chest : MonoBehaviour {
 		case 5:
 			foreach (ChestDrop _cd in ci.level5Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				}
 			}
@@ -168,7 +168,7 @@ public class Chest : MonoBehaviour {
 		case 6:
 			foreach (ChestDrop _cd in ci.level6Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				}
 			}
@@ -176,7 +176,7 @@ public class Chest : MonoBehaviour {
 		case 7:
 			foreach (ChestDrop _cd in ci.level7Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				}
 			}
@@ -184,7 +184,7 @@ public class Chest : MonoBehaviour {
 		case 8:
 			foreach (ChestDrop _cd in ci.level8Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				}
 			}
@@ -192,7 +192,7 @@ public class Chest : MonoBehaviour {
 		case 9:
 			foreach (ChestDrop _cd in ci.level9Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				}
 			}
@@ -200,7 +200,7 @@ public class Chest : MonoBehaviour {
 		case 10:
 			foreach (ChestDrop _cd in ci.level10Items) {
 				float _f = Random.Range (0, 100);
-				if(_f <=_cd.dropChance){
+				if(_f <_cd.dropChance){
 					_l.Add(_cd.itemID);						
 				}
 			}

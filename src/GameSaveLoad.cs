@@ -394,7 +394,7 @@ public class _GameSaveLoad : MonoBehaviour
                 // so IDs 0, 1 and 2 always lead the list.
                 if (!emptyHeadPresent)
                 {
-                    WardrobeItem anItem = WardrobeManager.WardrobeMapping[0];
+                    WardrobeItem anItem = WardrobeManager.WardrobeMapping != null && WardrobeManager.WardrobeMapping.ContainsKey(0) ? WardrobeManager.WardrobeMapping[0] : null;
                     if (anItem != null)
                     {
                         gm.wardrobeItems.Insert(0, anItem); //Ensure they have empty head
@@ -407,8 +407,8 @@ public class _GameSaveLoad : MonoBehaviour
                 if (!emptyBodyPresent)
                 {
                     int indexToAdd = 1;
-                    WardrobeItem anItem = WardrobeManager.WardrobeMapping[1];
-                    if (gm.wardrobeItems.Count < 0)
+                    WardrobeItem anItem = WardrobeManager.WardrobeMapping != null && WardrobeManager.WardrobeMapping.ContainsKey(1) ? WardrobeManager.WardrobeMapping[1] : null;
+                    if (gm.wardrobeItems.Count < 1)
                     {
                         indexToAdd = 0;
                     }
@@ -424,12 +424,12 @@ public class _GameSaveLoad : MonoBehaviour
                 if (!emptyAccessoryPresent)
                 {
                     int indexToAdd = 2;
-                    WardrobeItem anItem = WardrobeManager.WardrobeMapping[2];
-                    if (gm.wardrobeItems.Count < 0)
+                    WardrobeItem anItem = WardrobeManager.WardrobeMapping != null && WardrobeManager.WardrobeMapping.ContainsKey(2) ? WardrobeManager.WardrobeMapping[2] : null;
+                    if (gm.wardrobeItems.Count < 1)
                     {
                         indexToAdd = 0;
                     }
-                    else if (gm.wardrobeItems.Count < 1)
+                    else if (gm.wardrobeItems.Count < 2)
                     {
                         indexToAdd = 1;
                     }

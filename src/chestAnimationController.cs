@@ -32,9 +32,10 @@ public class chestAnimationController : MonoBehaviour {
 		switch(a)
 		{
 		case Animations.hit:
-			// Each hit runs the skeleton for half a second; a hit within that time can be cut
-			// short by the earlier coroutine.
+			// Each hit runs the skeleton for half a second from that hit; the earlier pending
+			// disable is stopped so it cannot cut the new hit short.
 			skeletonAnimation.enabled = true;
+			StopAllCoroutines ();
 			StartCoroutine (delayedAnimationDisable (.5f));
 			break;
 		}

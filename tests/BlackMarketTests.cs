@@ -42,6 +42,13 @@ public class BlackMarketTests : GameTest
 		Assert.True(GameObject.Find("BlackMarketNotifyCanvas(Clone)"));
 		Run("wait 2");
 		Assert.False(Bm.isAvailable);
+
+		P.chestLevel = 11;   // a level with no table, so no junk to ask for
+		Run("wait 1.5");
+		Assert.False(Bm.isAvailable);
+		P.chestLevel = 4;
+		Run("wait 3");
+		Assert.True(Bm.isAvailable);  // the cycle went on
 	}
 
 	[Fact]
