@@ -1535,6 +1535,9 @@ public class GameManager : MonoBehaviour {
             // attachmentNameOverride replaces the item name when it is not empty.
             if (p.hasWeapon) {
                 p.defaultStance = idb.items[p.weaponSlot.ID].equipmentType;
+                // A weapon with no stance of its own is used with fists, as at Player.Start.
+                if (p.defaultStance == string.Empty)
+                    p.defaultStance = "fists";
                 string attachmentAnimName = idb.items[p.weaponSlot.ID].name;
                 if (idb.items[p.weaponSlot.ID].attachmentNameOverride != string.Empty) {
                     attachmentAnimName = idb.items[p.weaponSlot.ID].attachmentNameOverride;

@@ -101,6 +101,9 @@ public class MissionComics : MonoBehaviour {
         if (gm.currentMission == "AboveTheSkyComplete")
         {
             comic11.SetActive(true);
+            // The name only picks this comic; the mission is AboveTheSky again, so a replay from
+            // the reward screen finds its waves.
+            gm.currentMission = "AboveTheSky";
         }
 
         if (gm.currentMission == "TheFirstSiege")

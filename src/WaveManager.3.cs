@@ -201,6 +201,9 @@ public partial class WaveManager : MonoBehaviour
             if (p.defaultStance == "rifle" & gm.currentMission != "Origins")
                 setRifleTarget();
 
+            // A wave that rolled no enemy at all (BachelorsDelight's wave 3 can) is cleared at
+            // once, since no death would ever end it.
+            if (w.enemyCount == 0) { w.enemyCount = 1; enemyDestroyed(); }
             }
 
     private void setRifleTarget()

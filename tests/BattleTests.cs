@@ -107,6 +107,23 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
+	public void ClearingAboveTheSkyFirstShowsItsLastComicThenRewardWhoseReplayPlaysItAgain()
+	{
+		EnterBattle("AboveTheSky", 40);
+		Run("wait 9");
+		KillArrived();
+		Run("wait 12");
+		Assert.Equal("MissionComics", Scene);
+		Assert.True(GameObject.Find("Comic11").activeSelf);
+		for (int panel = 0; panel < 3; panel++) Run("wait 2.1", "press");
+		Run("wait 3");
+		Assert.Equal("Reward", Scene);
+		Run("click LootCanvas OnReplayBattle", "wait 3");
+		Assert.Equal("Battle", Scene);
+		Assert.Equal("1/40", Counter);
+	}
+
+	[Fact]
 	public void ABossWavesBossIsAMinibossFromTheDataAndItsKillCountsForMinibossHunter()
 	{
 		EnterBattle("FightClub", 10);

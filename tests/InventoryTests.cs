@@ -66,6 +66,24 @@ public class InventoryTests : HubTest
 	}
 
 	[Fact]
+	public void AnEquippedWeaponWithNoStanceOfItsOwnHitsWithFists()
+	{
+		EnterHub();
+		P.xpLevel = 8;
+		Take(77);                                      // Boxing Gloves: no equipment type
+		Open();
+		Button(77).equip();
+		Gm.currentMission = "FightClub";
+		Application.LoadLevel("Battle");
+		Run("frames 2", "wait 3.1", "mouse -500 50", "press", "wait 1.1");  // the first press turns the player to the enemy
+		Enemy e = GameObject.Find("enemyL2").GetComponent<Enemy>();
+		Run("press");
+		Assert.Equal("fists", P.defaultStance);
+		Assert.True(e.health < 12);
+		NoExceptions();
+	}
+
+	[Fact]
 	public void EquippedItemZeroIsHoveredOnItsIcon()
 	{
 		EnterHub();
