@@ -27,7 +27,7 @@ public partial class WaveManager : MonoBehaviour
 		// name the same stage for the counter to match the waves being built.
 		if(gm.currentMission == "TheFirstSiegeHard")
 		{
-			waveRemain.text = (wn).ToString();
+			waveRemain.text = wn.ToString();
 		}
 		// A new Wave is made on every call, so no slot or flag from the previous wave carries
 		// over. Any field a case leaves unassigned keeps the value a freshly made Wave holds.

@@ -275,7 +275,7 @@ public partial class WaveManager : MonoBehaviour {
             mainCamObj.SetActive(false);
 
             envRoyalCasino.SetActive (true);
-            p.transform.position = new Vector3(p.transform.position.x, p.transform.position.y +(float).75, p.transform.position.z);
+            p.transform.position = new Vector3(p.transform.position.x, p.transform.position.y + .75f, p.transform.position.z);
             // The centre enemy point starts 10 units further left than its walking point, -25
             // against -15.
             epC1.transform.position = new Vector3(-25f, 3.4f, epC1.transform.position.z);
