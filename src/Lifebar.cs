@@ -40,7 +40,7 @@ public class Lifebar : MonoBehaviour {
 		EnemyTitleText.text = LocalizationManager.Instance.GetTranslate_Items(e.title);
 
 		// Health at Start counts as full. Later, 30 of 120 gives a fill of 0.25.
-		HPMax = (float)e.health;
+		HPMax = e.health;
 		lifebarImage = Hp.GetComponent<Image>();
 
 		var font = LocalizationManager.Instance.GetFont();

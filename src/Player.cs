@@ -203,10 +203,10 @@ public class Player : MonoBehaviour
         HPText.text = _hp.ToString() + "/" + currentHPMax.ToString();
         // Fill amounts are ratios of current HP to max HP and of XP to XPMax, recomputed every
         // frame. A zero maximum would give a non-finite fill.
-        lifePerc = (float)hp / (float)currentHPMax;
+        lifePerc = hp / currentHPMax;
         lifebarImage.fillAmount = lifePerc;
 
-        xpPerc = (float)xp / (float)XPMax;
+        xpPerc = xp / XPMax;
         xpbarImage.fillAmount = xpPerc;
 
         i0 = (int)souls;

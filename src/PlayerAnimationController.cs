@@ -486,7 +486,7 @@ public class PlayerAnimationController : MonoBehaviour
             reflection.SetActive(false);
         }
 
-        switch ((Item.Slot)p.weaponSlot.slot)
+        switch (p.weaponSlot.slot)
         {
             case Item.Slot.weapon:
                 weapon1 = "Weapon/" + weapon1;
