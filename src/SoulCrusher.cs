@@ -58,7 +58,7 @@ public class SoulCrusher : MonoBehaviour
     {
         am = GameObject.FindGameObjectWithTag("AudioManager").GetComponent<AudioManager>();
 
-        skeletonAnimation.state.Event += new Spine.AnimationState.EventDelegate(OnEvent);
+        skeletonAnimation.state.Event += OnEvent;
         p = GameObject.FindGameObjectWithTag("Player").GetComponent<Player>();
     }
 

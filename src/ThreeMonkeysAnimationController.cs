@@ -33,7 +33,7 @@ public class ThreeMonkeysAnimationController : MonoBehaviour
     {
         am = GameObject.FindGameObjectWithTag("AudioManager").GetComponent<AudioManager>();
 
-        skeletonAnimation.state.Event += new Spine.AnimationState.EventDelegate(OnEvent);
+        skeletonAnimation.state.Event += OnEvent;
         p = GameObject.FindGameObjectWithTag("Player").GetComponent<Player>();
     }
 
