@@ -383,7 +383,7 @@ public class Player : MonoBehaviour
                 {
                     if (!gm.missionsUnlocked.Contains("TheFirstSiegeHard"))
                     {
-                        GameObject wardrobeUnlockedEffect = Instantiate(Resources.Load("Prefabs/NewMissionCanvas")) as GameObject;
+                        GameObject newMissionEffect = Instantiate(Resources.Load("Prefabs/NewMissionCanvas")) as GameObject;
                         gm.missionsUnlocked.Add("TheFirstSiegeHard");
                     }
                     
@@ -396,7 +396,7 @@ public class Player : MonoBehaviour
 
                     if (!gm.missionsUnlocked.Contains("BachelorsDelight"))
                     {
-                        GameObject wardrobeUnlockedEffect = Instantiate(Resources.Load("Prefabs/NewMissionCanvas")) as GameObject;
+                        GameObject newMissionEffect = Instantiate(Resources.Load("Prefabs/NewMissionCanvas")) as GameObject;
                         gm.missionsUnlocked.Add("BachelorsDelight");
                     }
                 }
@@ -415,7 +415,7 @@ public class Player : MonoBehaviour
     private IEnumerator delayedInstantiate(float delay, string s)
     {
         yield return new WaitForSeconds(delay);
-        GameObject wardrobeUnlocked = Instantiate(Resources.Load(s)) as GameObject;
+        GameObject unlockedCanvas = Instantiate(Resources.Load(s)) as GameObject;
     }
 
     public void fullHealth()
