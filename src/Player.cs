@@ -57,7 +57,7 @@ public class Player : MonoBehaviour
 
     private GameManager gm;
 
-    private int i0;
+    private int wholeSouls;
     private int i1;
 
     private Canvas playerCanvas;
@@ -209,8 +209,8 @@ public class Player : MonoBehaviour
         xpPerc = xp / XPMax;
         xpbarImage.fillAmount = xpPerc;
 
-        i0 = (int)souls;
-        soulsText.text = Extensions.numFormat(i0);
+        wholeSouls = (int)souls;
+        soulsText.text = Extensions.numFormat(wholeSouls);
 
         levelText.text = xpLevel.ToString();
     }
