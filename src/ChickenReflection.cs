@@ -211,30 +211,30 @@ public class ChickenReflection : MonoBehaviour {
     public void setWardrobe(){
         print ("SET CHICKEN REFLECTION WARDROBE");
         //set wardrobe
-        WardrobeItem result = WardrobeManager.Instance.widb.FirstOrDefault (s => s.ID == gm.wardrobeHead);
-        WardrobeItem result2 = WardrobeManager.Instance.widb.FirstOrDefault (s => s.ID == gm.wardrobeBody);
-        WardrobeItem result3 = WardrobeManager.Instance.widb.FirstOrDefault (s => s.ID == gm.wardrobeAccessory);
+        WardrobeItem head = WardrobeManager.Instance.widb.FirstOrDefault (s => s.ID == gm.wardrobeHead);
+        WardrobeItem body = WardrobeManager.Instance.widb.FirstOrDefault (s => s.ID == gm.wardrobeBody);
+        WardrobeItem acc = WardrobeManager.Instance.widb.FirstOrDefault (s => s.ID == gm.wardrobeAccessory);
 
         // glasses
-        if (result3.name == "Empty") {
+        if (acc.name == "Empty") {
             sa.skeleton.SetAttachment ("Armor/Masks/Glasses", "Weapon/Empty");
         } else {
-            sa.skeleton.SetAttachment ("Armor/Masks/Glasses", "Armor/HeadArmor/"+result3.name);
+            sa.skeleton.SetAttachment ("Armor/Masks/Glasses", "Armor/HeadArmor/"+acc.name);
         }
 
         //Head Gear
-        if (result.name == "Empty") {
+        if (head.name == "Empty") {
             // An empty head slot shows the default crest instead of hiding the head.
             sa.skeleton.SetAttachment ("Armor/HeadArmor/Chicken", "Armor/HeadArmor/Crest");
         }else{
-            sa.skeleton.SetAttachment ("Armor/HeadArmor/Chicken", "Armor/HeadArmor/"+result.name);
+            sa.skeleton.SetAttachment ("Armor/HeadArmor/Chicken", "Armor/HeadArmor/"+head.name);
         }
 
         //Body
-        if (result2.name == "Empty") {
+        if (body.name == "Empty") {
             sa.skeleton.SetSkin ("Empty");
         } else {
-            sa.skeleton.SetSkin(result2.name);
+            sa.skeleton.SetSkin(body.name);
         }
 
         // Ends by playing the one-shot entry animation, which returns to the stance idle when it
