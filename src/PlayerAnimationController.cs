@@ -339,8 +339,8 @@ public class PlayerAnimationController : MonoBehaviour
 
             attackIndex = Random.Range(1, numAnimations + 1);
             // The egg always picks from attack1 to attack3, whatever the stance.
-            int temp = Random.Range(1, 4);
-            eggSkeletonAnimation.AnimationName = "attack" + temp;
+            int eggAttackIndex = Random.Range(1, 4);
+            eggSkeletonAnimation.AnimationName = "attack" + eggAttackIndex;
         }
     }
 
