@@ -85,13 +85,11 @@ public class ReticleManager : MonoBehaviour
 	//public function for position
 	public Vector2 GetPosition()
 	{
-		Vector2 returnPos = new Vector2(selfRectTransform.position.x, selfRectTransform.position.y);
-		return returnPos;
+		return new Vector2(selfRectTransform.position.x, selfRectTransform.position.y);
 	}
 	public Vector2 GetLocalPosition()
 	{
-		Vector2 returnPos = new Vector2(selfRectTransform.localPosition.x, selfRectTransform.localPosition.y);
-		return returnPos;
+		return new Vector2(selfRectTransform.localPosition.x, selfRectTransform.localPosition.y);
 	}
 	
 	
@@ -140,12 +138,8 @@ public class ReticleManager : MonoBehaviour
 	private float clampAnalongJoyValues(float inputValue){
 		// Maps -1..1 to ±maxAnalongClamp, so 0.5 gives 350 at the default 700. Input beyond ±1 is
 		// not clamped.
-		float analongValue = 0f;
-		
 		//map the value based on a clamp
-		analongValue = scale(-1f, 1f, - GameInputManager.maxAnalongClamp, GameInputManager.maxAnalongClamp, inputValue);
-		
-		return analongValue;
+		return scale(-1f, 1f, - GameInputManager.maxAnalongClamp, GameInputManager.maxAnalongClamp, inputValue);
 		
 	}
 	
@@ -157,9 +151,7 @@ public class ReticleManager : MonoBehaviour
 		float OldRange = (OldMax - OldMin);
 		float NewRange = (NewMax - NewMin);
 		
-		float newValue = (((OldValue - OldMin) * NewRange) / OldRange) + NewMin;
-		
-		return newValue;
+		return (((OldValue - OldMin) * NewRange) / OldRange) + NewMin;
 		
 	}
 	
