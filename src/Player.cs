@@ -57,7 +57,7 @@ public class Player : MonoBehaviour
 
     private GameManager gm;
 
-    private int i0;
+    private int wholeSouls;
     private int i1;
 
     private Canvas playerCanvas;
@@ -203,14 +203,14 @@ public class Player : MonoBehaviour
         HPText.text = _hp.ToString() + "/" + currentHPMax.ToString();
         // Fill amounts are ratios of current HP to max HP and of XP to XPMax, recomputed every
         // frame. A zero maximum would give a non-finite fill.
-        lifePerc = (float)hp / (float)currentHPMax;
+        lifePerc = hp / currentHPMax;
         lifebarImage.fillAmount = lifePerc;
 
-        xpPerc = (float)xp / (float)XPMax;
+        xpPerc = xp / XPMax;
         xpbarImage.fillAmount = xpPerc;
 
-        i0 = (int)souls;
-        soulsText.text = Extensions.numFormat(i0);
+        wholeSouls = (int)souls;
+        soulsText.text = Extensions.numFormat(wholeSouls);
 
         levelText.text = xpLevel.ToString();
     }
@@ -383,7 +383,7 @@ public class Player : MonoBehaviour
                 {
                     if (!gm.missionsUnlocked.Contains("TheFirstSiegeHard"))
                     {
-                        GameObject wardrobeUnlockedEffect = Instantiate(Resources.Load("Prefabs/NewMissionCanvas")) as GameObject;
+                        GameObject newMissionEffect = Instantiate(Resources.Load("Prefabs/NewMissionCanvas")) as GameObject;
                         gm.missionsUnlocked.Add("TheFirstSiegeHard");
                     }
                     
@@ -396,7 +396,7 @@ public class Player : MonoBehaviour
 
                     if (!gm.missionsUnlocked.Contains("BachelorsDelight"))
                     {
-                        GameObject wardrobeUnlockedEffect = Instantiate(Resources.Load("Prefabs/NewMissionCanvas")) as GameObject;
+                        GameObject newMissionEffect = Instantiate(Resources.Load("Prefabs/NewMissionCanvas")) as GameObject;
                         gm.missionsUnlocked.Add("BachelorsDelight");
                     }
                 }
@@ -415,7 +415,7 @@ public class Player : MonoBehaviour
     private IEnumerator delayedInstantiate(float delay, string s)
     {
         yield return new WaitForSeconds(delay);
-        GameObject wardrobeUnlocked = Instantiate(Resources.Load(s)) as GameObject;
+        GameObject unlockedCanvas = Instantiate(Resources.Load(s)) as GameObject;
     }
 
     public void fullHealth()
