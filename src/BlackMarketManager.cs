@@ -92,14 +92,14 @@ public class BlackMarketManager : MonoBehaviour {
 	/// </summary>
 	public bool canExchange(){
 		_cost = (int)Instance.currentBMTCost;
-		bool a = Instance.isAvailable;
+		bool available = Instance.isAvailable;
 		// Each inventory entry with a matching ID counts as one unit, whatever it holds.
-		int i = inv.inventory.Where (l => l.ID == Instance.currentBMTID).Count();
-		// if i's value is less than the quantity of the current transaction, then the player is missing an item and the transaction is unavailable
-		if(i < Instance.currentBMTQty){
-			a = false;
+		int held = inv.inventory.Where (l => l.ID == Instance.currentBMTID).Count();
+		// if held is less than the quantity of the current transaction, then the player is missing an item and the transaction is unavailable
+		if(held < Instance.currentBMTQty){
+			available = false;
 		}
-		return a;
+		return available;
 	}
 
 	/// <summary>
@@ -262,11 +262,11 @@ public class BlackMarketManager : MonoBehaviour {
 		// gives 2 and 2 gives 1.
 		float pc = currentBMTQty / 2;
 		//get value of item * qty for cost
-		float cv = (database.items [currentBMTID].cost * (1 + ((float)p.broker * .01f)));
+		float cv = (database.items [currentBMTID].cost * (1 + (p.broker * .01f)));
 		// The price grows with the square of the quantity because pc is itself half the quantity.
 		// For example, an item value of 10, a quantity of 5 and an exchange rate of 1.5 give 10 * 5
 		// * 1.5 * 2 = 150.
-		currentBMTCost = (cv * (float)currentBMTQty * currentExchangeRate * pc);
+		currentBMTCost = (cv * currentBMTQty * currentExchangeRate * pc);
 
 		//get level of player to determine current xp value
 		currentBMTExp = experiencePercents [0];
@@ -295,7 +295,7 @@ public class BlackMarketManager : MonoBehaviour {
 		currentBMTExp = currentBMTExp * 0.01f;
 		// The reward is a percentage of the player's XPMax. For example, 5 percent of an XPMax of
 		// 2000 gives 100 experience.
-		currentBMTExp = currentBMTExp * (float)p.XPMax;
+		currentBMTExp = currentBMTExp * p.XPMax;
 	}
 
 	/// <summary>
