@@ -54,7 +54,7 @@ public class BlackMarketMenu : MonoBehaviour {
 			// available deal; if the player holds none of the item, they are rebuilt each frame.
 			if (qty == 0) {
 				qty = inv.inventory.Where (l => l.ID == BlackMarketManager.Instance.currentBMTID).Count ();
-				itemQty.text = LocalizationManager.Instance.GetTranslate_Items(BlackMarketManager.Instance.currentBMTName) + (string) "     " + qty + (string)"/" + (BlackMarketManager.Instance.currentBMTQty).ToString();
+				itemQty.text = LocalizationManager.Instance.GetTranslate_Items(BlackMarketManager.Instance.currentBMTName) + "     " + qty + "/" + (BlackMarketManager.Instance.currentBMTQty).ToString();
 				itemIcon.enabled = true;
 				itemIcon.sprite = Resources.Load<Sprite> (BlackMarketManager.Instance.currentIcon);
 				_tempCost = (int) BlackMarketManager.Instance.currentBMTCost;
