@@ -10,8 +10,8 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class ClickManager_Resources : MonoBehaviour {
 	private int rollForSoulClicker;
-	private int i;
-	private int i2;
+	private int sidePush;
+	private int depthPush;
 	public bool isFull;
 	public GameObject inventoryMenu;
 	public Vector3 mousePoint;
@@ -206,12 +206,12 @@ public class ClickManager_Resources : MonoBehaviour {
 					id.GetComponent<ItemDrop>().initializeItemDrop(element);
 					Rigidbody rb = id.GetComponent<Rigidbody>();
 					rb.AddForce(Vector3.up * 200f);
-					// Example: i in -160..59 gives a sideways push from -59 to 160 along x, so
+					// Example: sidePush in -160..59 gives a sideways push from -59 to 160 along x, so
 					// drops mostly fly to one side.
-					i = Random.RandomRange(-160, 60);
-					i2 = Random.RandomRange(25, 30);
-					rb.AddForce(Vector3.left * -i);
-					rb.AddForce(Vector3.forward * -i2);
+					sidePush = Random.RandomRange(-160, 60);
+					depthPush = Random.RandomRange(25, 30);
+					rb.AddForce(Vector3.left * -sidePush);
+					rb.AddForce(Vector3.forward * -depthPush);
 
 				}
 			}
@@ -251,10 +251,10 @@ public class ClickManager_Resources : MonoBehaviour {
 		soul = Instantiate(Resources.Load("Prefabs/Inventory/SoulDrop")) as GameObject;
 		rb = soul.GetComponent<Rigidbody>();
 		rb.AddForce(Vector3.up * 100f);
-		i = Random.RandomRange(-65, 65);
-		i2 = Random.RandomRange(0, 20);
-		rb.AddForce(Vector3.left * i);
-		rb.AddForce(Vector3.forward * -i2);
+		sidePush = Random.RandomRange(-65, 65);
+		depthPush = Random.RandomRange(0, 20);
+		rb.AddForce(Vector3.left * sidePush);
+		rb.AddForce(Vector3.forward * -depthPush);
 	}
 
 	/// <summary>
