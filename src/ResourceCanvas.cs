@@ -20,7 +20,7 @@ public class ResourceCanvas : MonoBehaviour
     public GameObject bossRaidButton;
     
     public bool isSettings = false;
-    private int i = 0;
+    private int shownSouls = 0;
     private EventManager em;
     private InventoryMenu im;
     private Text soulsText;
@@ -117,8 +117,8 @@ public class ResourceCanvas : MonoBehaviour
     void Update()
     {
         // The cast drops the fractional part, so 1234.9 souls is formatted as 1234.
-        i = (int)player.souls;
-        soulsText.text = Extensions.numFormat(i); ;
+        shownSouls = (int)player.souls;
+        soulsText.text = Extensions.numFormat(shownSouls);
     }
 
     /// <summary>
