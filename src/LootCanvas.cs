@@ -13,11 +13,11 @@ public class LootCanvas : MonoBehaviour {
 	void Start () {
 		gm = GameObject.FindGameObjectWithTag ("GameManager").GetComponent<GameManager>();
 		// Session totals are truncated for display, so 12.9 shows as 12.
-		int a = (int)gm.xpEarnedInSession;
-		expEarnedText.text = LocalizationManager.Instance.GetTranslate_Items("Exp earned") + ": " + a.ToString ();
+		int exp = (int)gm.xpEarnedInSession;
+		expEarnedText.text = LocalizationManager.Instance.GetTranslate_Items("Exp earned") + ": " + exp.ToString ();
 
-		int s = (int)gm.soulsEarnedInSession;
-		soulsEarnedText.text = LocalizationManager.Instance.GetTranslate_Items("Souls earned") + ": " + s.ToString();
+		int souls = (int)gm.soulsEarnedInSession;
+		soulsEarnedText.text = LocalizationManager.Instance.GetTranslate_Items("Souls earned") + ": " + souls.ToString();
 
 		waveNumberText.text = gm.highestWave.ToString () ;
 
