@@ -53,8 +53,8 @@ public class LootMenu : MonoBehaviour {
 			invItem.transform.localScale = new Vector3 (1, 1, 1);
 			// Overwritten by initializeButton on the next lines.
 			invItem.GetComponent<LootItemButton> ().ID = 0;
-			var LootItemButton = invItem.GetComponent<LootItemButton> ();
-			LootItemButton.initializeButton (dbItemIndex, 1, database.items [dbItemIndex].itemType, database.items[dbItemIndex].cost);
+			var lootItemButton = invItem.GetComponent<LootItemButton> ();
+			lootItemButton.initializeButton (dbItemIndex, 1, database.items [dbItemIndex].itemType, database.items[dbItemIndex].cost);
 						
 		} else {
 			// Only active objects are found by tag.
