@@ -87,7 +87,7 @@ public class ItemDatabase : MonoBehaviour
             {
                 // OrderBy is a stable sort, so items of the same type keep their current relative
                 // order. The type strings sort as Armor, Junk, Necklace, Potion, Weapon.
-                var sortedItems = items.OrderBy(go => go.itemType).ToList();
+                var sortedItems = items.OrderBy(item => item.itemType).ToList();
                 // sortedItems is a separate list produced by ToList, so clearing the old list does
                 // not empty it. Any other code still holding the old list reference sees it become
                 // empty.
