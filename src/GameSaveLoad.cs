@@ -744,20 +744,17 @@ public class _GameSaveLoad : MonoBehaviour
     string UTF8ByteArrayToString(Byte[] characters)
     {
         UTF8Encoding encoding = new UTF8Encoding();
-        string constructedString = encoding.GetString(characters);
-        return (constructedString);
+        return encoding.GetString(characters);
     }
 
     Byte[] StringToUTF8ByteArray(string pXmlString)
     {
         UTF8Encoding encoding = new UTF8Encoding();
-        Byte[] byteArray = encoding.GetBytes(pXmlString);
-        return byteArray;
+        return encoding.GetBytes(pXmlString);
     }
 
     string SerializeObject(object pObject)
     {
-        string xmlizedString = null;
         MemoryStream memoryStream = new MemoryStream();
         // The serializer is built for UserData whatever pObject is, so only a UserData may be
         // passed here.
@@ -765,8 +762,7 @@ public class _GameSaveLoad : MonoBehaviour
         XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, Encoding.UTF8);
         xs.Serialize(xmlTextWriter, pObject);
         memoryStream = (MemoryStream)xmlTextWriter.BaseStream;
-        xmlizedString = UTF8ByteArrayToString(memoryStream.ToArray());
-        return xmlizedString;
+        return UTF8ByteArrayToString(memoryStream.ToArray());
     }
 
     object DeserializeObject(string pXmlizedString)
