@@ -251,9 +251,7 @@ public class Inventory : MonoBehaviour {
 				int slotNumber = player.slotsAvailable;
 				GameObject itemSlot = GameObject.Find("ItemSlot (" + slotNumber + ")");
 				if (itemSlot != null) {
-					Vector3 tmp = GameObject.Find ("ItemSlot (" + slotNumber + ")").transform.position;
-					
-					slotPurchasebttn.transform.position = tmp;
+					slotPurchasebttn.transform.position = itemSlot.transform.position;
 					SlotPurchaseButton spbttn = slotPurchasebttn.GetComponent<SlotPurchaseButton>();
 				}
 			}
