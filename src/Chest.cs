@@ -108,104 +108,104 @@ public class Chest : MonoBehaviour {
 	/// 0..10 give an empty list.
 	/// </summary>
 	public List<int> rollForItem(){
-		List<int> _l = new List<int> ();
+		List<int> drops = new List<int> ();
 		switch (selectedLevel) {
 		case 0:
 			foreach (ChestDrop _cd in ci.level0Items) {
 				// The int overload gives 0..99, so a dropChance of 0 never hits and 100 always
 				// hits.
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				} else {
 				}
 			}
 			break;
 		case 1:
 			foreach (ChestDrop _cd in ci.level1Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				} else {
 				}
 			}
 			break;
 		case 2:
 			foreach (ChestDrop _cd in ci.level2Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);
 				} else {
 				}
 			}
 			break;
 		case 3:
 			foreach (ChestDrop _cd in ci.level3Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				} else {
 				}
 			}
 			break;
 		case 4:
 			foreach (ChestDrop _cd in ci.level4Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				} else {
 				}
 			}
 			break;
 		case 5:
 			foreach (ChestDrop _cd in ci.level5Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				}
 			}
 			break;
 		case 6:
 			foreach (ChestDrop _cd in ci.level6Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				}
 			}
 			break;
 		case 7:
 			foreach (ChestDrop _cd in ci.level7Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				}
 			}
 			break;
 		case 8:
 			foreach (ChestDrop _cd in ci.level8Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				}
 			}
 			break;
 		case 9:
 			foreach (ChestDrop _cd in ci.level9Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				}
 			}
 			break;
 		case 10:
 			foreach (ChestDrop _cd in ci.level10Items) {
-				float _f = Random.Range (0, 100);
-				if(_f <_cd.dropChance){
-					_l.Add(_cd.itemID);						
+				float roll = Random.Range (0, 100);
+				if(roll <_cd.dropChance){
+					drops.Add(_cd.itemID);						
 				}
 			}
 			break;
 		}
-		return _l;
+		return drops;
 	}
 }
