@@ -38,28 +38,28 @@ public class InventoryMenu : MonoBehaviour {
 	
 	public void loadEquipment() {
 		// -1 marks an empty slot; loadEquipment only reads slots the canvas marks as equipped.
-		int w = -1;
-		int a = -1;
-		int n = -1;
-		int p1 = -1;
+		int weaponID = -1;
+		int armorID = -1;
+		int necklaceID = -1;
+		int potionID = -1;
 		
 		if (p.weaponSlot != null) {
-			w = p.weaponSlot.ID;
+			weaponID = p.weaponSlot.ID;
 		}
 	
 		if (p.armorSlot != null) {
-			a = p.armorSlot.ID;				
+			armorID = p.armorSlot.ID;				
 		}
 	
 		if (p.necklaceSlot != null) {
-			n = p.necklaceSlot.ID;				
+			necklaceID = p.necklaceSlot.ID;				
 		}
 		
 		if (p.potionSlot != null) {
-			p1 = p.potionSlot.ID;
+			potionID = p.potionSlot.ID;
 		}
 	
-		inv.loadEquipment(w,a,n,p1);
+		inv.loadEquipment(weaponID,armorID,necklaceID,potionID);
 	}
 	
 }
