@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Kittehface.Framework20;
 using UnityEngine;
 
-public class ChickenSonyTropyManager : MonoBehaviour
+public class ChickenSonyTrophyManager : MonoBehaviour
 {
     /// <summary>
     /// SerializeField exposes this private list to the Inspector and saves it with the scene.
