@@ -32,7 +32,7 @@ public static partial class GameHost
 		MissionSelectionScrollbar msb = bar.AddComponent<MissionSelectionScrollbar>();
 		msb.origin = map;
 		Apply(msb);
-		ConsoleScrolMissionlManager console = bar.AddComponent<ConsoleScrolMissionlManager>();
+		ConsoleScrollMissionManager console = bar.AddComponent<ConsoleScrollMissionManager>();
 		console.ScrollBarConsole = scrollbar;
 		console.missionSectionScrillbar = msb;
 

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// The same edge scroll as the boss raid version, and it notifies missionSectionScrillbar after
 /// each move.
 /// </summary>
-public class ConsoleScrolMissionlManager : MonoBehaviour
+public class ConsoleScrollMissionManager : MonoBehaviour
 {
     public float ScrollSpeed = 0.001f;
 
