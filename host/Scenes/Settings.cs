@@ -69,6 +69,6 @@ public static partial class GameHost
 		SocialMediaButtons smb = Add<SocialMediaButtons>(social);
 		smb.twitterButton.AddComponent<Image>();
 		smb.youtubeButton.AddComponent<Image>();
-		social.AddComponent<SocealMedaController>().SocalIcons = new[] { smb.twitterButton, smb.youtubeButton };
+		social.AddComponent<SocialMediaController>().SocalIcons = new[] { smb.twitterButton, smb.youtubeButton };
 	}
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class SocealMedaController : MonoBehaviour
+public class SocialMediaController : MonoBehaviour
 {
 	//Vars
 	public GameObject[] SocalIcons;
