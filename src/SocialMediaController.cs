@@ -17,8 +17,8 @@ public class SocialMediaController : MonoBehaviour
 	/// Runs once from Start. Every entry in SocalIcons must be non-null.
 	/// </summary>
 	void disableIcons(){
-		foreach (GameObject socalIco in SocalIcons){
-			socalIco.SetActive(false);	
+		foreach (GameObject socialIcon in SocalIcons){
+			socialIcon.SetActive(false);	
 		}
 	}
 
