@@ -28,13 +28,13 @@ public class ConsoleImageManager : MonoBehaviour
     {
         switch (GameInputManager.targetPlatform)
         {
-            case GameInputManager.TargetPlatfromType.TargetSwitch:
+            case GameInputManager.TargetPlatformType.TargetSwitch:
                 replaceImageWith(UISpritesSwitch);
                 break;
-            case GameInputManager.TargetPlatfromType.TargetPs4:
+            case GameInputManager.TargetPlatformType.TargetPs4:
                 replaceImageWith(UISpritesPs4);
                 break;
-            case GameInputManager.TargetPlatfromType.TargetOther:
+            case GameInputManager.TargetPlatformType.TargetOther:
                 replaceImageWith(UISpritesOther);
                 break;
             default:

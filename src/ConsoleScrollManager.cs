@@ -42,13 +42,13 @@ public class ConsoleScrollManager : MonoBehaviour
     {
         switch (GameInputManager.targetPlatform)
         {
-            case GameInputManager.TargetPlatfromType.TargetSwitch:
+            case GameInputManager.TargetPlatformType.TargetSwitch:
                 checkScrollTypeMove();
                 break;
-            case GameInputManager.TargetPlatfromType.TargetPs4:
+            case GameInputManager.TargetPlatformType.TargetPs4:
                 checkScrollTypeMove();
                 break;
-            case GameInputManager.TargetPlatfromType.TargetOther:
+            case GameInputManager.TargetPlatformType.TargetOther:
                 checkScrollTypeMove();
                 break;
             default:

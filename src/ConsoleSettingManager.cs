@@ -27,15 +27,15 @@ public class ConsoleSettingManager : MonoBehaviour
         // disableObjects and move the warning box instead.
         switch (GameInputManager.targetPlatform)
         {
-            case GameInputManager.TargetPlatfromType.TargetSwitch:
+            case GameInputManager.TargetPlatformType.TargetSwitch:
             hideDisable();
             moveRects();
                 break;
-            case GameInputManager.TargetPlatfromType.TargetPs4:
+            case GameInputManager.TargetPlatformType.TargetPs4:
            hideDisable();
             moveRects();
                 break;
-            case GameInputManager.TargetPlatfromType.TargetOther:
+            case GameInputManager.TargetPlatformType.TargetOther:
           hideDisable();
             moveRects();
                 break;

@@ -28,13 +28,13 @@ public class ConsoleTextManager : MonoBehaviour
     {
         switch (GameInputManager.targetPlatform)
         {
-            case GameInputManager.TargetPlatfromType.TargetSwitch:
+            case GameInputManager.TargetPlatformType.TargetSwitch:
                 replaceTextWith(UIInfoSwich);
                 break;
-            case GameInputManager.TargetPlatfromType.TargetPs4:
+            case GameInputManager.TargetPlatformType.TargetPs4:
                 replaceTextWith(UIInfoPs4);
                 break;
-            case GameInputManager.TargetPlatfromType.TargetOther:
+            case GameInputManager.TargetPlatformType.TargetOther:
                 replaceTextWith(UIInfoOther);
                 break;
             default:

@@ -30,7 +30,7 @@ public class GameInputManager : MonoBehaviour {
 	
 	/* Platform Helper Function */
 	// Simple Class to define Switch / PS4 / Etcc..
-	public enum TargetPlatfromType
+	public enum TargetPlatformType
 	{
 		TargetEditor,
 		TargetSwitch,
@@ -40,7 +40,7 @@ public class GameInputManager : MonoBehaviour {
 
 	};
 	// get the associated Platform when we need to make some specific checks
-	public static TargetPlatfromType targetPlatform = TargetPlatfromType.TargetOther;
+	public static TargetPlatformType targetPlatform = TargetPlatformType.TargetOther;
 	
 	/* Input helper function */
 	public enum TargetControlInput
@@ -77,7 +77,7 @@ public class GameInputManager : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// When false, CheckTargetPlatfrom always returns TargetOther and leaves isConsole untouched.
+	/// When false, CheckTargetPlatform always returns TargetOther and leaves isConsole untouched.
 	/// </summary>
 	public static bool CanDefaultCheck = true;
 	public static bool isConsole = false;
@@ -170,7 +170,7 @@ public class GameInputManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Each case sets the controller, then the platform, then the input type; CheckTargetPlatfrom
+	/// Each case sets the controller, then the platform, then the input type; CheckTargetPlatform
 	/// may set isConsole as a side effect.
 	/// </summary>
 	private static void setBuildType(BuildType buildType){
@@ -179,12 +179,12 @@ public class GameInputManager : MonoBehaviour {
 		{
 		case BuildType.BuildWindowsMouseKey:
 			globalController = ModuleController.ControllerType.DefaultController;
-			targetPlatform   = CheckTargetPlatfrom(Application.platform);
+			targetPlatform   = CheckTargetPlatform(Application.platform);
 			setInputType(TargetControlInput.InputKeyboardMouse);
 			break;     
 		case BuildType.BuildWindowsReticle:
 			globalController = ModuleController.ControllerType.TouchController;
-			targetPlatform   = CheckTargetPlatfrom(Application.platform);
+			targetPlatform   = CheckTargetPlatform(Application.platform);
 			setInputType(TargetControlInput.InputController);
 			break;  
 			
@@ -192,31 +192,31 @@ public class GameInputManager : MonoBehaviour {
 		// isConsole.
 		case BuildType.BuildWindowsSwich:
 			globalController = ModuleController.ControllerType.TouchController;
-			targetPlatform   = CheckTargetPlatfrom(RuntimePlatform.Switch);
+			targetPlatform   = CheckTargetPlatform(RuntimePlatform.Switch);
 			setInputType(TargetControlInput.InputController);
 			break; 
 			
 		case BuildType.BuildWindowsPS4:
 			globalController = ModuleController.ControllerType.TouchController;
-			targetPlatform   = CheckTargetPlatfrom(RuntimePlatform.PS4);
+			targetPlatform   = CheckTargetPlatform(RuntimePlatform.PS4);
 			setInputType(TargetControlInput.InputController);
 			break; 
 			
 		case BuildType.BuildSwitch:
 			globalController = ModuleController.ControllerType.TouchController;
-			targetPlatform   = CheckTargetPlatfrom(Application.platform);
+			targetPlatform   = CheckTargetPlatform(Application.platform);
 			setInputType(TargetControlInput.InputController);
 			break; 
 			
 		case BuildType.BuildPS4:
 			globalController = ModuleController.ControllerType.TouchController;
-			targetPlatform   = CheckTargetPlatfrom(Application.platform);
+			targetPlatform   = CheckTargetPlatform(Application.platform);
 			setInputType(TargetControlInput.InputController);
 			break; 
 			
 		default:
 			globalController = ModuleController.ControllerType.DefaultController;
-			targetPlatform   = CheckTargetPlatfrom(Application.platform);
+			targetPlatform   = CheckTargetPlatform(Application.platform);
 			setInputType(TargetControlInput.InputKeyboardMouse);
 			break;    
 		}
@@ -241,27 +241,27 @@ public class GameInputManager : MonoBehaviour {
 	/// Anything other than Switch or PS4, the editor included, maps to TargetSteam. isConsole is
 	/// set true here but never reset to false.
 	/// </summary>
-	public static TargetPlatfromType CheckTargetPlatfrom(RuntimePlatform setPlatfrom)
+	public static TargetPlatformType CheckTargetPlatform(RuntimePlatform setPlatform)
 	{
 		
-		TargetPlatfromType  platformType = GameInputManager.TargetPlatfromType.TargetOther;
+		TargetPlatformType  platformType = GameInputManager.TargetPlatformType.TargetOther;
 		// Standard Environmental Vars
 		if (CanDefaultCheck == true)
 		{
-			if (setPlatfrom == RuntimePlatform.Switch)
+			if (setPlatform == RuntimePlatform.Switch)
 			{
-				platformType = GameInputManager.TargetPlatfromType.TargetSwitch;
+				platformType = GameInputManager.TargetPlatformType.TargetSwitch;
 				isConsole = true;
 			}
-			else if (setPlatfrom == RuntimePlatform.PS4)
+			else if (setPlatform == RuntimePlatform.PS4)
 			{
-				platformType = GameInputManager.TargetPlatfromType.TargetPs4;
+				platformType = GameInputManager.TargetPlatformType.TargetPs4;
 				isConsole = true;
 			}
 			// dont change steam/desktop for now.. since we need to h=ave both pad and keyboard support 
 			else
 			{
-				platformType = GameInputManager.TargetPlatfromType.TargetSteam;
+				platformType = GameInputManager.TargetPlatformType.TargetSteam;
 			}
 		}
 		return platformType;
