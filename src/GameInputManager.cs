@@ -141,11 +141,11 @@ public class GameInputManager : MonoBehaviour {
 		get {return (Screen.height/2);} 
 	}
 	
-	public static float screenYSize
+	public static float screenXSize
 	{ 
 		get {return (Screen.width);} 
 	}
-	public static float screenXSize
+	public static float screenYSize
 	{ 
 		get {return (Screen.height);} 
 	}
