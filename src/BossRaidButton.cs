@@ -170,8 +170,8 @@ public class BossRaidButton : MonoBehaviour {
 		item1Icon.sprite = Resources.Load<Sprite> (path + database.items [item1ID].icon);
 		item2Icon.sprite = Resources.Load<Sprite> (path + database.items [item2ID].icon);
 
-		item1QTY.text = qtyItem1 + (string)"/" + item1QTYValue;
-		item2QTY.text = qtyItem2 + (string)"/" + item2QTYValue;
+		item1QTY.text = qtyItem1 + "/" + item1QTYValue;
+		item2QTY.text = qtyItem2 + "/" + item2QTYValue;
 		item1Name.text = LocalizationManager.Instance.GetTranslate_Items(database.items [item1ID].name);
 		item2Name.text = LocalizationManager.Instance.GetTranslate_Items(database.items [item2ID].name);
 		Font _f = LocalizationManager.Instance.GetFont ();

@@ -37,7 +37,7 @@ public class SceneLoader : MonoBehaviour
             p.calculateStats();
             p.setWardrobe();
             am.playSound("Click");
-            GameObject black = (GameObject)(Object)Instantiate(Resources.Load("Prefabs/BlackScreen"));   
+            GameObject black = (GameObject)Instantiate(Resources.Load("Prefabs/BlackScreen"));   
      
             if (anyKeyScene == "Resources")
             {
@@ -88,7 +88,7 @@ public class SceneLoader : MonoBehaviour
         {
             leaveButton.SetActive(false);
         }
-        GameObject black = (GameObject)(Object)Instantiate(Resources.Load("Prefabs/BlackScreen"));
+        GameObject black = (GameObject)Instantiate(Resources.Load("Prefabs/BlackScreen"));
         _GameSaveLoad.Instance.save();
         StartCoroutine(delayedLoadScene(2f, s));
     }
@@ -97,7 +97,7 @@ public class SceneLoader : MonoBehaviour
     {
         p.transform.parent = null;
         checkMusic(s);
-        GameObject black = (GameObject)(Object)Instantiate(Resources.Load("Prefabs/BlackScreen"));
+        GameObject black = (GameObject)Instantiate(Resources.Load("Prefabs/BlackScreen"));
         _GameSaveLoad.Instance.save();
         StartCoroutine(delayedLoadScene(2f, s));
     }
@@ -106,7 +106,7 @@ public class SceneLoader : MonoBehaviour
     {
         p.transform.parent = null;
         checkMusic(levelName);
-        GameObject black = (GameObject)(Object)Instantiate(Resources.Load("Prefabs/BlackScreen"));
+        GameObject black = (GameObject)Instantiate(Resources.Load("Prefabs/BlackScreen"));
         _GameSaveLoad.Instance.save();
         StartCoroutine(DelayedLoadScene(2f, assetBundleName, levelName));
     }
@@ -118,7 +118,7 @@ public class SceneLoader : MonoBehaviour
     {
         am.playSound("Click");
         checkMusic(s);
-        GameObject black = (GameObject)(Object)Instantiate(Resources.Load("Prefabs/BlackScreen"));
+        GameObject black = (GameObject)Instantiate(Resources.Load("Prefabs/BlackScreen"));
         StartCoroutine(delayedLoadScene(1f, anyKeyScene));
     }
 
@@ -164,7 +164,7 @@ public class SceneLoader : MonoBehaviour
         GameObject unclaimedItems = GameObject.FindGameObjectWithTag("UnclaimedItems");
         if (!unclaimedItems)
         {
-            GameObject go = (GameObject)(Object)Instantiate(Resources.Load("Prefabs/UnclaimedItemsCanvas"));
+            GameObject go = (GameObject)Instantiate(Resources.Load("Prefabs/UnclaimedItemsCanvas"));
             go.GetComponent<UnclaimedItems>().nextAssetBundleName = string.Empty;
             go.GetComponent<UnclaimedItems>().nextScene = _nextScene;
             am.playSound("Click");
@@ -176,7 +176,7 @@ public class SceneLoader : MonoBehaviour
         GameObject unclaimedItems = GameObject.FindGameObjectWithTag("UnclaimedItems");
         if (!unclaimedItems)
         {
-            GameObject go = (GameObject)(Object)Instantiate(Resources.Load("Prefabs/UnclaimedItemsCanvas"));
+            GameObject go = (GameObject)Instantiate(Resources.Load("Prefabs/UnclaimedItemsCanvas"));
             go.GetComponent<UnclaimedItems>().nextAssetBundleName = assetBundleName;
             go.GetComponent<UnclaimedItems>().nextScene = _nextScene;
             am.playSound("Click");
@@ -273,7 +273,7 @@ public class SceneLoader : MonoBehaviour
         {
             leaveButton.SetActive(false);
         }
-        GameObject black = (GameObject)(Object)Instantiate(Resources.Load("Prefabs/BlackScreen"));
+        GameObject black = (GameObject)Instantiate(Resources.Load("Prefabs/BlackScreen"));
         _GameSaveLoad.Instance.save();
         StartCoroutine(DelayedLoadScene(2f, "resources", "Resources"));
     }

@@ -18,7 +18,7 @@ public class individualAudio : MonoBehaviour {
 	void Start () {
 		am = GameObject.FindGameObjectWithTag ("AudioManager").GetComponent<AudioManager>();
 		p = GameObject.FindGameObjectWithTag("Player").GetComponent<Player>();
-		audioSrc = (AudioSource)GetComponent<AudioSource>();
+		audioSrc = GetComponent<AudioSource>();
 		// Anything not flagged as music is treated as sound, so a source with both flags off still
 		// gets a volume.
 		if (!isMusic){
