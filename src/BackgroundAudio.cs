@@ -296,7 +296,6 @@ public class BackgroundAudio : MonoBehaviour {
 	}
 
 	public IEnumerator musicEnd(float delay, string clip){
-		string calledClip = clip;
 		yield return new WaitForSeconds(delay);
 
 		// Only Resources and Battle continue the loop; in any other scene the music ends after

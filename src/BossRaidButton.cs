@@ -133,10 +133,9 @@ public class BossRaidButton : MonoBehaviour {
 	}
 
 	void setOverlay(bool b){
-		bool t = true;
 		// XOR with true inverts b: the overlay and hourglass show exactly when the raid cannot be
 		// entered.
-		b = (b ^ t);
+		b = (b ^ true);
 		if(b){
 			cgOverlay.alpha = 1;
 		}else{

@@ -206,8 +206,7 @@ public class LocalizationManager: MonoBehaviour
 	// Convert the input string from English to the currently selected language
 	public string GetTranslate_Items(string inputString)
 	{
-		GameObject obj = null;
-		return GetTranslate_Items(inputString, obj);
+		return GetTranslate_Items(inputString, null);
 	}
 
 	// Convert the input string from English to the currently selected language

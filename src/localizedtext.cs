@@ -119,7 +119,6 @@ public class LocalizedText : MonoBehaviour
 			{
 				t.font = font;
 			}
-			string original = t.text;
 			t.text = lm.GetTranslate_Items(allEnglishStrings[i], allTextComponents[i].gameObject);
 			i++;
 		}
