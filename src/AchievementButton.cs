@@ -147,17 +147,17 @@ public class AchievementButton : MonoBehaviour {
 	void collect()
 	{
 		am.playSound("LevelUp");
-		GameObject soulAudio = (GameObject)Instantiate( Resources.Load("Prefabs/SellParticles") );
+		GameObject sellParticles = (GameObject)Instantiate( Resources.Load("Prefabs/SellParticles") );
 		Vector3 reticlePos = new Vector3 (GameInputManager.ReticlePosition.x, GameInputManager.ReticlePosition.y, 0);
-		Ray screenPos = Camera.main.ScreenPointToRay(reticlePos);
+		Ray ray = Camera.main.ScreenPointToRay(reticlePos);
 		Vector3 worldPoint;
 		RaycastHit hit;
 		// The particles only move to the reticle point when the ray hits a collider; otherwise
 		// they stay where the prefab places them.
-		if (Physics.Raycast(screenPos, out hit)) 
+		if (Physics.Raycast(ray, out hit)) 
 		{
 			worldPoint = hit.point;
-			soulAudio.transform.position = worldPoint;
+			sellParticles.transform.position = worldPoint;
 		}
 		p.incSouls(currentAchievement.achievementSoulsReward, true, false);
 		AchievementsDatabase.Instance.achievementComplete(this.achievementID);
