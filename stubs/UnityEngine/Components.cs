@@ -70,9 +70,7 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public bool isKinematic;
-		public bool useGravity = true;
-		public float mass = 1f;
-		public void AddForce(Vector3 force) { velocity += force / mass * Engine.FrameTime; }
+		public void AddForce(Vector3 force) { velocity += force * Engine.FrameTime; }
 	}
 
 	public class Collider : Behaviour
@@ -149,7 +147,7 @@ namespace UnityEngine
 			foreach (Rigidbody rb in Engine.Live().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Rigidbody>()).ToList())
 			{
 				if (rb.isKinematic || landed.Contains(rb)) continue;
-				if (rb.useGravity) rb.velocity += new Vector3(0, -9.81f * dt, 0);
+				rb.velocity += new Vector3(0, -9.81f * dt, 0);
 				rb.transform.position += rb.velocity * dt;
 				Collider own = rb.GetComponent<Collider>();
 				if (own == null) continue;
