@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class SocealMedaController : MonoBehaviour
+public class SocialMediaController : MonoBehaviour
 {
 	//Vars
 	public GameObject[] SocalIcons;
@@ -17,8 +17,8 @@ public class SocealMedaController : MonoBehaviour
 	/// Runs once from Start. Every entry in SocalIcons must be non-null.
 	/// </summary>
 	void disableIcons(){
-		foreach (GameObject socalIco in SocalIcons){
-			socalIco.SetActive(false);	
+		foreach (GameObject socialIcon in SocalIcons){
+			socialIcon.SetActive(false);	
 		}
 	}
 
