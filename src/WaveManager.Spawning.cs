@@ -133,10 +133,7 @@ public partial class WaveManager : MonoBehaviour
                 enemyR1.name = "enemyR1";
 
                 // Right-lane enemies are flipped on every mission except the two siege missions.
-                bool invertSprite = true;
-
-                if (gm.currentMission == "TheFirstSiege" || gm.currentMission == "TheFirstSiegeHard")
-                    invertSprite = false;
+                bool invertSprite = rightLaneInverted();
 
                 enemyR1.GetComponent<EnemyWalkOn>().initialize(epR1, wpR1, invertSprite, "R1", 1, w.enemyR1Prefab);
 
@@ -167,10 +164,7 @@ public partial class WaveManager : MonoBehaviour
 			{
                 enemyR2 = (GameObject)Instantiate (Resources.Load ("Prefabs/Enemies/" + w.enemyR2Prefab ));
                 enemyR2.name = "enemyR2";
-                bool invertSprite = true;
-
-                if (gm.currentMission == "TheFirstSiege" || gm.currentMission == "TheFirstSiegeHard")
-                    invertSprite = false;
+                bool invertSprite = rightLaneInverted();
 
                 enemyR2.GetComponent<EnemyWalkOn>().initialize(epR2, wpR2, invertSprite, "R2", -1, w.enemyR2Prefab);
 
@@ -392,14 +386,20 @@ public partial class WaveManager : MonoBehaviour
         {
             enemyR1 = (GameObject)Instantiate(Resources.Load("Prefabs/Enemies/" + w.enemyR1Prefab));
             enemyR1.name = "enemyR1";
-            enemyR1.GetComponent<EnemyWalkOn>().initialize(epR1, wpR1, gm.currentMission != "TheFirstSiege" && gm.currentMission != "TheFirstSiegeHard", "R1", 1, w.enemyR1Prefab);
+            enemyR1.GetComponent<EnemyWalkOn>().initialize(epR1, wpR1, rightLaneInverted(), "R1", 1, w.enemyR1Prefab);
         }
         if (position == "R2")
         {
             enemyR2 = (GameObject)Instantiate(Resources.Load("Prefabs/Enemies/" + w.enemyR2Prefab));
             enemyR2.name = "enemyR2";
-            enemyR2.GetComponent<EnemyWalkOn>().initialize(epR2, wpR2, gm.currentMission != "TheFirstSiege" && gm.currentMission != "TheFirstSiegeHard", "R2", -1, w.enemyR2Prefab);
+            enemyR2.GetComponent<EnemyWalkOn>().initialize(epR2, wpR2, rightLaneInverted(), "R2", -1, w.enemyR2Prefab);
         }
+    }
+
+    // The one rule for flipping a right-lane enemy, at its first spawn and at a respawn alike.
+    private bool rightLaneInverted()
+    {
+        return gm.currentMission != "TheFirstSiege" && gm.currentMission != "TheFirstSiegeHard";
     }
 
     public string GetNextSiegeHardEnemy()
